@@ -1,0 +1,17 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+
+public partial class _Pass : PageBase<Model.SysUser>, IRequiresSessionState
+{
+    protected void Page_Load(object sender, System.EventArgs e)
+    {
+
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Web;
+using System.Web.Profile;
+using System.Web.UI.WebControls;
+using System.Web.UI;
+using System.Web.SessionState;
+
+public class VersionHistory : System.Web.UI.Page, IRequiresSessionState
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+
+    }
+
+    protected DefaultProfile Profile
+    {
+        get { return (DefaultProfile)this.Context.Profile; }
+    }
+
+    protected HttpApplication ApplicationInstance
+    {
+        get { return this.Context.ApplicationInstance; }
+    }
+
+}
