@@ -12,9 +12,15 @@ using Model;
 
 public partial class _GwClient : PageBase<SysUser>
 {
-    protected void Page_Load(object sender, EventArgs e)
+    /// <summary>页面用到的数据访问由程序在此设置</summary>
+    public _GwClient()
     {
-        CheckRight("402", FailedOperation.Exception);
+        var gwProductDao = new GwProductDao();
+        SysUserDAO = new UserDao();
+        GwClientProductDAO = new GwClientDao();
+        GwProductDAO = gwProductDao;
+        GwTemplateDAO = gwProductDao;
+        GwProductTemplateDAO = gwProductDao;
     }
 
     protected ISysUserDAO SysUserDAO { get; set; }
@@ -50,25 +56,6 @@ public partial class _GwClient : PageBase<SysUser>
             {
                 var gwProduct = GwProductDAO.GetProduct(item);
                 stringBuilder.AppendLine(string.Format("<option value=\"{0}\">{1}</option>", HttpUtility.HtmlAttributeEncode(Convert.ToString(gwProduct.Id)), HttpUtility.HtmlEncode(gwProduct.Name)));
-            }
-        }
-        else
-        {
-            stringBuilder.AppendLine(string.Format("<option value=\"-1\">暂未分配产品</option>"));
-        }
-        return stringBuilder.ToString();
-    }
-
-    protected string GetGwProductOptionsAll()
-    {
-        StringBuilder stringBuilder = new StringBuilder();
-        var gwProduct = GwProductDAO.FindAll();
-
-        if (gwProduct != null && gwProduct.Count > 0)
-        {
-            foreach (var item in gwProduct)
-            {
-                stringBuilder.AppendLine(string.Format("<option value=\"{0}\">{1}</option>", HttpUtility.HtmlAttributeEncode(Convert.ToString(item.Id)), HttpUtility.HtmlEncode(item.Name)));
             }
         }
         else

@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Web.SessionState;
 
-public class VersionHistory : System.Web.UI.Page, IRequiresSessionState
+public partial class VersionHistory : SYLATO.Web.PageBase<Model.SysUser>, IRequiresSessionState
 {
     protected void Page_Load(object sender, EventArgs e)
     {

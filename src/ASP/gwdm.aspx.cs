@@ -7,6 +7,7 @@
  * resource and the dependency list once. FrameworkInitialize then attaches both to each instance
  * around building the control tree.
  */
+using System;
 #pragma warning disable 1591
 
 namespace ASP {

@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using System.Data;
+using Model;
+
+namespace Dao
+{
+    /// <summary>系统账号、菜单与权限</summary>
+    public class UserDao : BaseDao, ISysUserDAO
+    {
+        public List<SysMenu> LoadSysMenuList()
+        {
+            return QueryList("select menu_id, menu_name, parent_id, menu_lv, remark from sys_menu order by sort, menu_id",
+                r => new SysMenu
+                {
+                    MenuID = r.GetString("menu_id"),
+                    MenuName = r.GetString("menu_name"),
+                    ParentID = r.GetString("parent_id"),
+                    MenuLV = r.GetInt("menu_lv"),
+                    Remark = r.GetString("remark")
+                });
+        }
+
+        /// <summary>按账号查找，没有时为 null</summary>
+        public SysUser FindSysUserByUsername(string username)
+        {
+            List<SysUser> list = QueryList(@"select *, to_char(create_time, 'YYYY-MM-DD HH24:MI:SS') as create_text from sys_user
+                where account = @account", MapUser, "account", username ?? "");
+            return list.Count == 0 ? null : list[0];
+        }
+
+        private static SysUser MapUser(Common.DataRowReader r)
+        {
+            string clientID = r.GetString("client_id");
+            return new SysUser
+            {
+                UserID = r.GetInt("user_id"),
+                Account = r.GetString("account"),
+                Password = r.GetString("password"),
+                RealName = r.GetString("real_name"),
+                Mobile = r.GetString("mobile"),
+                Email = r.GetString("email"),
+                MobileFlag = r.GetInt("mobile_flag"),
+                EmailFlag = r.GetInt("email_flag"),
+                ClientIp = r.GetString("client_ip"),
+                IsVerification = r.GetInt("is_verification"),
+                ClientID = clientID == "" ? (int?)null : int.Parse(clientID),
+                CreateTime = r.GetString("create_text")
+            };
+        }
+
+        public bool UpdatePassword(int userID, string password)
+        {
+            return Execute("update sys_user set password = @password where user_id = @userID", "password", password, "userID", userID) > 0;
+        }
+
+        /// <summary>账号持有的权限（菜单编号）及每个权限限定的目标编号；目标为空表示不限定</summary>
+        public Dictionary<string, List<string>> LoadUserRights(int userID)
+        {
+            var rights = new Dictionary<string, List<string>>();
+            foreach (DataRow row in Query(@"select m.menu_id, t.target_id from sys_user_menu m
+                left join sys_user_target t on t.user_id = m.user_id and t.menu_id = m.menu_id
+                where m.user_id = @userID", "userID", userID).Rows)
+            {
+                var r = new Common.DataRowReader(row);
+                string menuID = r.GetString("menu_id");
+                if (!rights.ContainsKey(menuID))
+                {
+                    rights[menuID] = new List<string>();
+                }
+                if (!row.IsNull("target_id"))
+                {
+                    rights[menuID].Add(r.GetString("target_id"));
+                }
+            }
+            return rights;
+        }
+    }
+}
