@@ -1,6 +1,8 @@
 #!/usr/bin/env bash
 # Builds, tests, starts and stops the console.
-#   ./run.sh test    build, load the schema into a fresh test database, run the tests
+#   ./run.sh start   build, create the database gateway when missing, serve src/ on http://127.0.0.1:8080/
+#   ./run.sh stop    stop what start started
+#   ./run.sh test    build, make a fresh test database, start the console on it, run the tests, stop it
 #   ./run.sh build   build src/ into src/bin/ (and the front-end packages into src/node_modules/)
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -31,6 +33,31 @@ create_database() {
     done
 }
 
+# The addresses are those of conf/nginx.conf.
+URL=http://$(grep -oP 'listen \K[0-9.:]+' conf/nginx.conf)/
+FASTCGI=$(grep -oP 'fastcgi_pass \K[0-9.:]+' conf/nginx.conf)
+
+# Serves src/ through fastcgi-mono-server4 and nginx; their pid, log and temp files go to .run/.
+start() {
+    stop
+    mkdir -p .run/temp
+    fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:"$FASTCGI" > .run/fastcgi.log 2>&1 &
+    echo $! > .run/fastcgi.pid
+    nginx -p "$PWD/.run/" -c "$PWD/conf/nginx.conf"
+    for _ in $(seq 60); do
+        curl -sf -o /dev/null "${URL}Login.html" && { echo "console on $URL"; return; }
+        sleep 1
+    done
+    echo "the console did not start: see .run/" >&2
+    exit 1
+}
+
+stop() {
+    [ -f .run/nginx.pid ] && kill "$(cat .run/nginx.pid)" 2>/dev/null || true
+    [ -f .run/fastcgi.pid ] && kill "$(cat .run/fastcgi.pid)" 2>/dev/null || true
+    rm -f .run/nginx.pid .run/fastcgi.pid
+}
+
 build() {
     dotnet build src/WebConsole.csproj -nologo -v:q
 }
@@ -39,12 +66,23 @@ case "${1:-}" in
     build)
         build
         ;;
+    start)
+        build
+        postgres_up
+        as_postgres -tc "select 1 from pg_database where datname = 'gateway'" | grep -q 1 || create_database gateway
+        start
+        ;;
+    stop)
+        stop
+        ;;
     test)
         build
         postgres_up
         as_postgres -c "drop database if exists gateway_test"
         create_database gateway_test
-        export GATEWAY_CONNECTION=$(connection gateway_test)
+        export GATEWAY_CONNECTION=$(connection gateway_test) CONSOLE_URL=$URL
+        trap stop EXIT
+        start
         dotnet test tests/WebConsole.Tests.csproj -nologo
         ;;
     *)

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Main.master" AutoEventWireup="true" CodeFile="GwStrategy.aspx.cs" Inherits="_GwStrategy" %>
+<%@ Page Language="C#" MasterPageFile="~/Main.master" AutoEventWireup="true" Inherits="_GwStrategy" %>
 
 <asp:Content ID="content" ContentPlaceHolderID="content" runat="server">
     <div class="wrapper wrapper-content">

@@ -48,9 +48,13 @@ public class PageBase<T> : Page, IRequiresSessionState where T : class
                 Response.Write("<script type='text/javascript'>alert('您没有访问该页面的权限！');history.go(-1);</script>");
                 Response.End();
                 break;
-            case FailedOperation.Exception:
             case FailedOperation.NoRight:
             case FailedOperation.VISIT:
+                Response.StatusCode = 403;
+                Response.Write("您没有访问该页面的权限");
+                Response.End();
+                break;
+            case FailedOperation.Exception:
                 throw new HttpException(403, "您没有访问该页面的权限");
             default:
                 Response.Redirect("~/Error.aspx");

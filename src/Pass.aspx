@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Main.master" AutoEventWireup="true" CodeFile="Pass.aspx.cs" Inherits="_Pass" %>
+<%@ Page Language="C#" MasterPageFile="~/Main.master" AutoEventWireup="true" Inherits="_Pass" %>
 
 <asp:Content ContentPlaceHolderID="head" ID="head" runat="server">
 <script type="text/javascript">

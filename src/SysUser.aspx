@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/Main.master" AutoEventWireup="true" CodeFile="SysUser.aspx.cs" Inherits="_SysUser" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/Main.master" AutoEventWireup="true" Inherits="_SysUser" %>
 <asp:content ID="Content1" contentplaceholderid="head" runat="server">
     <script>
         $(function() {

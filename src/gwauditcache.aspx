@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Main.master" AutoEventWireup="true"
-    CodeFile="GwAuditCache.aspx.cs" Inherits="GwAuditCache" %>
+    Inherits="GwAuditCache" %>
 
 <asp:Content ID="content" ContentPlaceHolderID="content" runat="server">
     <div class="wrapper wrapper-content">

@@ -22,6 +22,16 @@ namespace WebConsole.Tests
             }
         }
 
+        /// <summary>Creates (anew) a user holding the given menus.</summary>
+        public static void User(string account, string password, params string[] menus)
+        {
+            Scalar(@"delete from sys_user_menu where user_id in (select user_id from sys_user where account = @account);
+                delete from sys_user where account = @account;
+                insert into sys_user (account, password) values (@account, @password);
+                insert into sys_user_menu select user_id, unnest(@menus) from sys_user where account = @account",
+                "account", account, "password", password, "menus", menus);
+        }
+
         /// <summary>Inserts a message-log row sent at time (yyyy-MM-dd HH:mm) with the given AP and OP results (null for none).</summary>
         public static void Message(string time, int apID, int opID, string spID, string clientID, int? apResult, int? opResult)
         {

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Http;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace WebConsole.Tests
+{
+    /// <summary>A browser's session on the console that ./run.sh test started (CONSOLE_URL).</summary>
+    public class ConsoleClient
+    {
+        private readonly HttpClient client;
+
+        public ConsoleClient()
+        {
+            var handler = new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false };
+            client = new HttpClient(handler) { BaseAddress = new Uri(Environment.GetEnvironmentVariable("CONSOLE_URL") ?? "http://127.0.0.1:8080/") };
+        }
+
+        public static ConsoleClient SignIn(string account, string password)
+        {
+            var console = new ConsoleClient();
+            JObject result = console.Post("session.ashx?action=login", "account", account, "password", password);
+            Assert.True((bool)result["OK"], (string)result["Message"]);
+            return console;
+        }
+
+        public static ConsoleClient Admin()
+        {
+            return SignIn("admin", "admin");
+        }
+
+        public HttpResponseMessage Get(string path)
+        {
+            return client.GetAsync(path).Result;
+        }
+
+        /// <summary>The page's HTML; fails unless it answers 200.</summary>
+        public string Page(string path)
+        {
+            HttpResponseMessage response = Get(path);
+            string body = response.Content.ReadAsStringAsync().Result;
+            Assert.True(response.StatusCode == HttpStatusCode.OK, path + ": " + response.StatusCode + " " + body);
+            return body;
+        }
+
+        /// <summary>Posts the form (names and values in turn) and reads the JSON answer.</summary>
+        public JObject Post(string path, params string[] form)
+        {
+            var fields = new List<KeyValuePair<string, string>>();
+            for (int i = 0; i < form.Length; i += 2)
+            {
+                fields.Add(new KeyValuePair<string, string>(form[i], form[i + 1]));
+            }
+            HttpResponseMessage response = client.PostAsync(path, new FormUrlEncodedContent(fields)).Result;
+            return JObject.Parse(response.Content.ReadAsStringAsync().Result);
+        }
+
+        /// <summary>Posts the form and returns the page's HTML.</summary>
+        public string PostPage(string path, params string[] form)
+        {
+            var fields = new List<KeyValuePair<string, string>>();
+            for (int i = 0; i < form.Length; i += 2)
+            {
+                fields.Add(new KeyValuePair<string, string>(form[i], form[i + 1]));
+            }
+            return client.PostAsync(path, new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
+        }
+    }
+}
