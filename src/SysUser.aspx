@@ -242,5 +242,30 @@
             </div>
         </div>
     </div>
+    <div id="pagination"></div>
+    <div id="userDialog" class="modal" tabindex="-1">
+        <div class="modal-dialog"><div class="modal-content">
+            <div class="modal-header"><h4 class="modal-title"></h4></div>
+            <div class="modal-body">
+                <div class="form-group"><label>帐号</label><input id="account" class="form-control" /></div>
+                <div class="form-group"><label>密码</label><input id="password" type="password" class="form-control" /></div>
+                <div class="form-group"><label>接收人号码</label><input id="mobile" class="form-control" /></div>
+                <div class="form-group"><label>短信关注等级</label><select id="mobileFlag" class="form-control"><option value="0">关闭</option><option value="1">1级告警</option><option value="2">2级告警</option><option value="3">3级告警</option></select></div>
+                <div class="form-group"><label>接收人邮箱地址</label><input id="email" class="form-control" /></div>
+                <div class="form-group"><label>邮件关注等级</label><select id="emailFlag" class="form-control"><option value="0">关闭</option><option value="1">1级告警</option><option value="2">2级告警</option><option value="3">3级告警</option></select></div>
+                <div class="form-group"><label><input id="isVerification" name="isVerification" type="checkbox" /> 验证绑定IP</label></div>
+                <div class="form-group"><label>绑定IP地址</label><input id="clientIp" class="form-control" /></div>
+            </div>
+            <div class="modal-footer"><button type="button" class="btn btn-primary action-save">保存</button> <button type="button" class="btn btn-default" data-dismiss="modal">取消</button></div>
+        </div></div>
+    </div>
+    <div id="permissionDialog" class="modal" tabindex="-1">
+        <div class="modal-dialog"><div class="modal-content">
+            <div class="modal-header"><h4 class="modal-title">权限</h4></div>
+            <div class="modal-body">
 <%= RenderFunctionTree() %>
+            </div>
+            <div class="modal-footer"><button type="button" class="btn btn-primary action-update-permission">保存</button> <button type="button" class="btn btn-default" data-dismiss="modal">取消</button></div>
+        </div></div>
+    </div>
 </asp:content>

@@ -20,12 +20,62 @@ namespace Dao
                 });
         }
 
+        private const string SelectUser = "select *, to_char(create_time, 'YYYY-MM-DD HH24:MI:SS') as create_text from sys_user ";
+
         /// <summary>按账号查找，没有时为 null</summary>
         public SysUser FindSysUserByUsername(string username)
         {
-            List<SysUser> list = QueryList(@"select *, to_char(create_time, 'YYYY-MM-DD HH24:MI:SS') as create_text from sys_user
-                where account = @account", MapUser, "account", username ?? "");
+            List<SysUser> list = QueryList(SelectUser + "where account = @account", MapUser, "account", username ?? "");
             return list.Count == 0 ? null : list[0];
+        }
+
+        public SysUser GetUser(int userID)
+        {
+            List<SysUser> list = QueryList(SelectUser + "where user_id = @userID", MapUser, "userID", userID);
+            return list.Count == 0 ? null : list[0];
+        }
+
+        public List<SysUser> LoadUserList(out int recordCount, int pageSize, int pageIndex)
+        {
+            return QueryPage(SelectUser + "order by user_id", MapUser, out recordCount, pageSize, pageIndex);
+        }
+
+        /// <summary>账号是否已被编号不是 userID 的账号使用</summary>
+        public bool HasAccount(string account, int userID)
+        {
+            return (bool)Scalar("select exists (select 1 from sys_user where account = @account and user_id <> @userID)", "account", account, "userID", userID);
+        }
+
+        /// <summary>UserID 为 0 时新建，否则修改</summary>
+        public void SaveUser(SysUser user)
+        {
+            Execute(user.UserID == 0
+                ? @"insert into sys_user (account, password, mobile, email, mobile_flag, email_flag, is_verification, client_ip)
+                    values (@account, @password, @mobile, @email, @mobileFlag, @emailFlag, @isVerification, @clientIp)"
+                : @"update sys_user set account = @account, password = @password, mobile = @mobile, email = @email, mobile_flag = @mobileFlag,
+                    email_flag = @emailFlag, is_verification = @isVerification, client_ip = @clientIp where user_id = @userID",
+                "account", user.Account, "password", user.Password ?? "", "mobile", user.Mobile, "email", user.Email, "mobileFlag", user.MobileFlag,
+                "emailFlag", user.EmailFlag, "isVerification", user.IsVerification, "clientIp", user.ClientIp, "userID", user.UserID);
+        }
+
+        /// <summary>删除账号及其权限</summary>
+        public bool DeleteUser(int userID)
+        {
+            return Execute(@"delete from sys_user_target where user_id = @userID; delete from sys_user_menu where user_id = @userID;
+                delete from sys_user where user_id = @userID", "userID", userID) > 0;
+        }
+
+        public List<string> LoadUserMenuList(int userID)
+        {
+            return QueryList("select menu_id from sys_user_menu where user_id = @userID order by menu_id", r => r.GetString("menu_id"), "userID", userID);
+        }
+
+        /// <summary>账号的权限改为 menuIDs；仍持有的权限保留其限定目标</summary>
+        public void UpdateUserMenuList(int userID, string[] menuIDs)
+        {
+            Execute(@"delete from sys_user_target where user_id = @userID and menu_id <> all(@menuIDs);
+                delete from sys_user_menu where user_id = @userID;
+                insert into sys_user_menu (user_id, menu_id) select @userID, unnest(@menuIDs)", "userID", userID, "menuIDs", menuIDs);
         }
 
         private static SysUser MapUser(Common.DataRowReader r)
