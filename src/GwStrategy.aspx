@@ -1,5 +1,12 @@
 <%@ Page Language="C#" MasterPageFile="~/Main.master" AutoEventWireup="true" Inherits="_GwStrategy" %>
 
+<asp:Content ContentPlaceHolderID="head" runat="server">
+    <script type="text/javascript">
+        $(document).on("click", ".action-query", function () {
+            location.href = "GwStrategy.aspx?StrategyName=" + encodeURIComponent($("#StrategyName").val());
+        });
+    </script>
+</asp:Content>
 <asp:Content ID="content" ContentPlaceHolderID="content" runat="server">
     <div class="wrapper wrapper-content">
         <div class="ibox float-e-margins">

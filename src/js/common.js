@@ -56,3 +56,29 @@ $.fn.Pager = function (option, value) {
     pagination.setRecordCount(value);
     return this.html(pagination.getHtml());
 };
+
+/* GwStrategy.aspx: edit, delete one or the checked rows ('all'), check all rows. */
+function disEdit(id) {
+    location.href = "GwStrategyUpdate.aspx?action=edit&StrategyId=" + id;
+}
+
+function disDel(id) {
+    var action = "del";
+    if (id === "all") {
+        action = "delSelect";
+        id = $("input[name=checkbox]:checked").map(function () { return this.value; }).get().join(",");
+        if (!id) {
+            lannedor.alert("请选择要删除的策略");
+            return;
+        }
+    }
+    lannedor.confirm("确认删除?", "删除后将无法恢复", function (b) {
+        if (b) {
+            location.href = "GwStrategyUpdate.aspx?action=" + action + "&StrategyId=" + id;
+        }
+    });
+}
+
+function checkAll(allName, name) {
+    $("input[name=" + name + "]").prop("checked", $("input[name=" + allName + "]").prop("checked"));
+}
