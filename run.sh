@@ -81,6 +81,7 @@ case "${1:-}" in
         ;;
     test)
         build
+        stop
         postgres_up
         as_postgres -c "drop database if exists gateway_test"
         create_database gateway_test

@@ -67,6 +67,14 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
         string EndTimeHH = AppContext.GetString("EndTime");//结束时间
         string statistype = AppContext.GetString("Statistype");
         StatisOption statisOption = (StatisOption)AppContext.GetInt("Statisoption");
+        ExportGwStatisV3(LoadGwStatisV3(beginTimeHH, EndTimeHH, ClientID, SpID, apID, OpID, statistype, statisOption));
+    }
+
+    /// <summary>
+    /// 短信统计V3各行：导出与页面查询（gwstatisv3.ashx）共用
+    /// </summary>
+    public static List<GwStatisV3> LoadGwStatisV3(string beginTimeHH, string EndTimeHH, string ClientID, string SpID, string apID, string OpID, string statistype, StatisOption statisOption)
+    {
         List<GwOp> oplist;
         using (GwOpDao gwOpDao = new GwOpDao())
         {
@@ -144,40 +152,52 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
             temp.Date = item.Title;//时间
             exportGwStatisV3List.Add(temp);
         }
+        return exportGwStatisV3List;
+    }
 
+    private void ExportGwStatisV3(List<GwStatisV3> exportGwStatisV3List)
+    {
         if (exportGwStatisV3List.Count > 0)
         {
             DataTable dtSource = ToDataTable(exportGwStatisV3List);
             
             var exTool = new Common.WebTool();
-            //列名
-            var filedic = new Dictionary<string, string>();
-            filedic.Add("日期", "Date");
-            filedic.Add("接入点", "ApName");
-            filedic.Add("通道", "OpName");
-            filedic.Add("账号", "SpId");
-            filedic.Add("客户", "ClientId");
-            filedic.Add("AP接收总量", "ApReciveTotal");
-            filedic.Add("AP提交失败", "ApSubFailed");
-            filedic.Add("AP未转发", "ApNotForwarded");
-            filedic.Add("AP失败", "ApFailed");
-            filedic.Add("AP未知", "ApUnkown");
-            filedic.Add("AP需返还", "ApNeedReturn");
-            filedic.Add("OP提交总量", "OpSubTotal");
-            filedic.Add("OP失败", "OpFailed");
-            filedic.Add("OP未知", "OpUnkown");
-            filedic.Add("OP成功", "OpSuccess");
-            filedic.Add("OP成功率", "OpSuccessRate");
-            filedic.Add("OP状态率", "OpReportRate");
-            exTool.Export(dtSource, filedic, "统计报表", this.Context.Response);
+            exTool.Export(dtSource, GwStatisV3Columns(), "统计报表", this.Context.Response);
         }
     }
-    public decimal Divide(decimal v,decimal total){
+
+    /// <summary>
+    /// 短信统计V3的列：表头 → GwStatisV3 的属性
+    /// </summary>
+    public static Dictionary<string, string> GwStatisV3Columns()
+    {
+        //列名
+        var filedic = new Dictionary<string, string>();
+        filedic.Add("日期", "Date");
+        filedic.Add("接入点", "ApName");
+        filedic.Add("通道", "OpName");
+        filedic.Add("账号", "SpId");
+        filedic.Add("客户", "ClientId");
+        filedic.Add("AP接收总量", "ApReciveTotal");
+        filedic.Add("AP提交失败", "ApSubFailed");
+        filedic.Add("AP未转发", "ApNotForwarded");
+        filedic.Add("AP失败", "ApFailed");
+        filedic.Add("AP未知", "ApUnkown");
+        filedic.Add("AP需返还", "ApNeedReturn");
+        filedic.Add("OP提交总量", "OpSubTotal");
+        filedic.Add("OP失败", "OpFailed");
+        filedic.Add("OP未知", "OpUnkown");
+        filedic.Add("OP成功", "OpSuccess");
+        filedic.Add("OP成功率", "OpSuccessRate");
+        filedic.Add("OP状态率", "OpReportRate");
+        return filedic;
+    }
+    public static decimal Divide(decimal v,decimal total){
         if (total == 0) { return 0; }
         return Math.Round((v / total), 2);
     }
     //接入点名
-    private string GetApName(List<GwAp> aplist, int apID)
+    private static string GetApName(List<GwAp> aplist, int apID)
     {
         if (aplist == null) return string.Empty;
         var ap = aplist.Find(p => p.ApID == apID);
@@ -188,7 +208,7 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
         return string.Empty;
     }
     //上游通道
-    private string GetOpName(List<GwOp> oplist, int opID)
+    private static string GetOpName(List<GwOp> oplist, int opID)
     {
         if (oplist == null) return string.Empty;
         var ap = oplist.Find(p => p.OpID == opID);
@@ -199,7 +219,7 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
         return string.Empty;
     }
     //客户名
-    private string GetClientName(List<GwClient> clientlist, string clientID)
+    private static string GetClientName(List<GwClient> clientlist, string clientID)
     {
         if (clientlist == null) return string.Empty;
         var client = clientlist.Find(p => p.ClientID == clientID);
