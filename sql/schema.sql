@@ -47,9 +47,33 @@ create table gw_ap (
     alarm_data text
 );
 
+-- A channel; current_rate and remark are written by the gateway core. price is in thousandths of a yuan.
+-- status: 0 stopped, 1 running. alarm_data: JSON with opOutThreshold, opReportRatioThreshold, opSuccessRatioThreshold.
 create table gw_op (
     op_id int primary key,
-    op_name varchar(50) not null
+    op_name varchar(50) not null,
+    access_code varchar(50),
+    user_name varchar(50),
+    password varchar(50),
+    sp_id varchar(50),
+    max_conn int not null default 1,
+    ext_params varchar(500),
+    class_name varchar(200),
+    local_port int not null default 0,
+    server_ip varchar(50),
+    server_port int not null default 0,
+    threshold int not null default 0,
+    split_mode int not null default 0,
+    clear_fix_mode int not null default 0,
+    udhi_mode int not null default 0,
+    msg_format int not null default 0,
+    price int not null default 0,
+    max_accesscode_length int not null default 21,
+    black_pool_id int,
+    status int not null default 0,
+    current_rate int not null default 0,
+    remark text,
+    alarm_data text
 );
 
 create table gw_op_group (
