@@ -82,9 +82,17 @@ create table gw_op_group (
     group_data text not null default '[]'
 );
 
+-- A black pool: its numbers are in gw_black_mobile; mobile_segment is its number segment text.
 create table gw_black_pool (
     pool_id serial primary key,
-    pool_name varchar(50) not null
+    pool_name varchar(50) not null,
+    mobile_segment text
+);
+
+create table gw_black_mobile (
+    pool_id int not null,
+    mobile varchar(30) not null,
+    primary key (pool_id, mobile)
 );
 
 create table gw_client (

@@ -57,6 +57,18 @@ namespace WebConsole.Tests
             return JObject.Parse(response.Content.ReadAsStringAsync().Result);
         }
 
+        /// <summary>Posts the form with a text file as multipart/form-data, and reads the JSON answer.</summary>
+        public JObject PostFile(string path, string fileField, string fileText, params string[] form)
+        {
+            var content = new MultipartFormDataContent();
+            for (int i = 0; i < form.Length; i += 2)
+            {
+                content.Add(new StringContent(form[i + 1]), form[i]);
+            }
+            content.Add(new StringContent(fileText), fileField, "numbers.txt");
+            return JObject.Parse(client.PostAsync(path, content).Result.Content.ReadAsStringAsync().Result);
+        }
+
         /// <summary>Posts the form and returns the page's HTML.</summary>
         public string PostPage(string path, params string[] form)
         {

@@ -4,5 +4,7 @@ namespace Model
     {
         public int PoolID { get; set; }
         public string PoolName { get; set; }
+        /// <summary>号段</summary>
+        public string MobileSegMent { get; set; }
     }
 }
