@@ -355,7 +355,7 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
             filedic.Add("码号", "ACCESS_CODE");
             filedic.Add("接收号码", "MOBILE");
             filedic.Add("PKN ", "PK_NUMBER");
-            filedic.Add("PKT ", "PK_NUMBER");
+            filedic.Add("PKT ", "PK_TOTAL");
             filedic.Add("AP计费", "AP_FEE_COUNT");
             filedic.Add("OP计费 ", "OP_FEE_COUNT");
             filedic.Add("UDH", "TPUDHI");

@@ -36,6 +36,26 @@ namespace WebConsole.Tests
             return client.GetAsync(path).Result;
         }
 
+        /// <summary>The first sheet of the Excel file that the path downloads, a string array a row.</summary>
+        public List<string[]> Workbook(string path)
+        {
+            HttpResponseMessage response = Get(path);
+            Assert.Equal("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", response.Content.Headers.ContentType.MediaType);
+            var sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(response.Content.ReadAsStreamAsync().Result).GetSheetAt(0);
+            var rows = new List<string[]>();
+            for (int i = 0; i <= sheet.LastRowNum; i++)
+            {
+                var row = sheet.GetRow(i);
+                var cells = new string[row.LastCellNum];
+                for (int j = 0; j < cells.Length; j++)
+                {
+                    cells[j] = row.GetCell(j).StringCellValue;
+                }
+                rows.Add(cells);
+            }
+            return rows;
+        }
+
         /// <summary>The page's HTML; fails unless it answers 200.</summary>
         public string Page(string path)
         {

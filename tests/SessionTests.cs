@@ -66,6 +66,8 @@ namespace WebConsole.Tests
             Assert.EndsWith("/Error.aspx", console.Get("GwStrategy.aspx").Headers.Location.ToString());
             Assert.EndsWith("/Welcome.aspx", console.Get("Setting.aspx").Headers.Location.ToString());
             Assert.Equal(HttpStatusCode.Forbidden, console.Get("SysUser.aspx").StatusCode);
+            Assert.Contains("alert('您没有访问该页面的权限！');history.go(-1);", console.Page("GwSm.aspx"));
+            Assert.Equal(HttpStatusCode.InternalServerError, console.Get("GwRm.aspx").StatusCode);
         }
 
         [Fact]

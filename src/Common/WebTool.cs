@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -30,7 +31,8 @@ namespace Common
                 col = 0;
                 foreach (string column in columns.Values)
                 {
-                    row.CreateCell(col++).SetCellValue(System.Convert.ToString(dataRow[column]));
+                    object value = dataRow[column];
+                    row.CreateCell(col++).SetCellValue(value is DateTime ? ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToString(value));
                 }
             }
 

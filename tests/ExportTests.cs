@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace WebConsole.Tests
+{
+    public class ExportTests
+    {
+        private readonly ConsoleClient admin = ConsoleClient.Admin();
+
+        public ExportTests()
+        {
+            TestDb.Scalar(@"delete from gw_sm; delete from gw_sp; delete from gw_op; delete from gw_product;
+                insert into gw_op (op_id, op_name) values (1, '移动');");
+        }
+
+        [Fact]
+        public void SpAccountsExportUnderTheirHeaders()
+        {
+            TestDb.Scalar(@"insert into gw_sp (sp_id, client_id, balance, price, charge_type, client_ip, threshold, password)
+                values ('S1', 'C1', 100.50, 0.05, 1, '127.0.0.1', 10, 'pw')");
+
+            var rows = admin.Workbook("ExportDocument.aspx?action=exPortGwSp&SpID=&ApID=&ClientID=");
+
+            Assert.Equal(new[] { "客户编码", "账号", "余额", "单价", "付款方式", "鉴权地址", "门限", "密码" }, rows[0]);
+            Assert.Equal(new[] { "C1", "S1", "100.50", "0.0500", "1", "127.0.0.1", "10", "pw" }, rows[1]);
+        }
+
+        [Fact]
+        public void MessageLogExportKeepsTheRowsOfTheDateHoursNumberAndStatus()
+        {
+            TestDb.Message("2026-01-05 09:00", 1, 1, "S1", "C1", null, 4);
+            TestDb.Message("2026-01-05 11:00", 1, 1, "S1", "C1", null, 5);
+            TestDb.Message("2026-01-04 09:30", 1, 1, "S1", "C1", null, 4);
+            TestDb.Scalar("update gw_sm set mobile = '13911111111', pk_total = 2 where op_result = 5");
+            string query = "ExportDocument.aspx?action=exPortGwSm&QueryDate=2026-01-05&";
+
+            var rows = admin.Workbook(query + "BeginTime=08:00:00&EndTime=10:00:00");
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(new[] { "AP消息ID", "代理商", "账号", "接入点ID", "通道名", "码号", "接收号码", "PKN ", "PKT " }, rows[0].Take(9));
+            Assert.Equal("2026-01-05 09:00:00", rows[1][18]);
+            rows = admin.Workbook(query + "BeginTime=00:00:00&EndTime=23:59:59&DestnationID=13911111111");
+            Assert.Equal(new[] { "13911111111", "1", "2" }, rows[1].Skip(6).Take(3));
+            Assert.Equal(2, admin.Workbook(query + "BeginTime=00:00:00&EndTime=23:59:59&TStatus=4").Count);
+        }
+
+        [Fact]
+        public void MessageLogExportIsRefusedOverAMillionRows()
+        {
+            TestDb.Scalar(@"insert into gw_sm (ap_mid, ap_submit_time) select g::text, '2026-01-06 08:00' from generate_series(1, 1000001) g");
+
+            string page = admin.Page("ExportDocument.aspx?action=exPortGwSm&QueryDate=2026-01-06&BeginTime=00:00:00&EndTime=23:59:59");
+
+            Assert.Contains("导出数据不能大于100万条", page);
+        }
+
+        [Fact]
+        public void StatisticsV3ExportHasTheReportsColumns()
+        {
+            TestDb.Message("2026-01-05 09:00", 1, 1, "S1", "C1", null, 4);
+            TestDb.Message("2026-01-06 09:00", 1, 1, "S1", "C1", null, 5);
+
+            var rows = admin.Workbook("ExportDocument.aspx?action=exportGwStatisV3&ApMID=&ClientID=&SPID=&OPID=&BeginTime=2026-01-01&EndTime=2026-02-01&Statistype="
+                + Uri.EscapeDataString("YYYY\"年\"MM\"月\"") + "&Statisoption=2");
+
+            Assert.Equal(17, rows[0].Length);
+            Assert.Equal(new[] { "日期", "接入点", "通道", "账号", "客户", "AP接收总量" }, rows[0].Take(6));
+            Assert.Equal(new[] { "2026年01月", "", "1-移动", "", "", "2", "0", "0", "1", "0", "1", "2", "1", "0", "1", "50%", "100%" }, rows[1]);
+        }
+
+        [Fact]
+        public void ProductExportFiltersByNameAndLeavesAnUnchosenClassOpen()
+        {
+            TestDb.Scalar(@"insert into gw_product (name, classes, is_default, op_group_id, giving_num, remark) values
+                ('短信包', 2, 1, 3, 100, '备注'), ('语音包', 3, 0, 0, 0, null)");
+
+            var rows = admin.Workbook("ExportDocument.aspx?action=exGwProduct&name=" + Uri.EscapeDataString("短信") + "&classes=0&is_default=&op_group_id=0");
+
+            Assert.Equal(new[] { "产品名称", "使用说明", "类别", "父级产品分类", "是否默认" }, rows[0].Take(5));
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(new[] { "短信包", "", "2", "", "1" }, rows[1].Take(5));
+            Assert.Equal(3, admin.Workbook("ExportDocument.aspx?action=exGwProduct&classes=0&op_group_id=0").Count);
+        }
+
+        /// <summary>Opens the page with the console's clock (CONSOLE_CLOCK: seconds from the real time) at the given time of today.</summary>
+        private string PageAt(string path, string time)
+        {
+            string clock = Environment.GetEnvironmentVariable("CONSOLE_CLOCK");
+            try
+            {
+                File.WriteAllText(clock, ((long)(DateTime.Today.Add(TimeSpan.Parse(time)) - DateTime.Now).TotalSeconds).ToString());
+                return admin.Page(path);
+            }
+            finally
+            {
+                File.WriteAllText(clock, "+0");
+            }
+        }
+
+        [Fact]
+        public void QueryHoursStartAnHourAgoButNotBeforeMidnight()
+        {
+            foreach (string path in new[] { "GwSm.aspx", "GwRm.aspx" })
+            {
+                string page = PageAt(path, "00:30:00");
+                Assert.Contains("name=\"QueryDate\" class=\"form-control\" value=\"" + DateTime.Today.ToString("yyyy-MM-dd") + "\"", page);
+                Assert.Contains("name=\"BeginTime\" class=\"form-control\" value=\"00:00:00\"", page);
+                Assert.Contains("name=\"EndTime\" class=\"form-control\" value=\"23:59:59\"", page);
+                Assert.Contains("name=\"BeginTime\" class=\"form-control\" value=\"09:15:", PageAt(path, "10:15:20"));
+            }
+        }
+    }
+}
