@@ -205,3 +205,14 @@ create table gw_sm (
     out_time int
 );
 create index gw_sm_ap_submit_time on gw_sm (ap_submit_time);
+
+-- Alarms that the gateway core raises and recovers.
+create table gw_alarm_log (
+    alarm_id serial primary key,
+    alarm_type varchar(50) not null,
+    content text,
+    alarm_time timestamp not null default now(),
+    is_recovered int not null default 0,
+    recover_time timestamp,
+    recover_detail text
+);
