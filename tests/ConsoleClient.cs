@@ -68,13 +68,7 @@ namespace WebConsole.Tests
         /// <summary>Posts the form (names and values in turn) and reads the JSON answer.</summary>
         public JObject Post(string path, params string[] form)
         {
-            var fields = new List<KeyValuePair<string, string>>();
-            for (int i = 0; i < form.Length; i += 2)
-            {
-                fields.Add(new KeyValuePair<string, string>(form[i], form[i + 1]));
-            }
-            HttpResponseMessage response = client.PostAsync(path, new FormUrlEncodedContent(fields)).Result;
-            return JObject.Parse(response.Content.ReadAsStringAsync().Result);
+            return JObject.Parse(PostPage(path, form));
         }
 
         /// <summary>Posts the form with a text file as multipart/form-data, and reads the JSON answer.</summary>

@@ -83,6 +83,45 @@ namespace WebConsole.Tests
             Assert.Equal(3, admin.Workbook("ExportDocument.aspx?action=exGwProduct&classes=0&op_group_id=0").Count);
         }
 
+        [Fact]
+        public void ProductPageOffersClassesGroupsAndNumberingRules()
+        {
+            TestDb.Scalar(@"delete from gw_product_class; delete from gw_op_group; delete from sys_xh;
+                insert into gw_product_class (id, name) values (4, '行业短信');
+                insert into gw_op_group (group_id, group_name) values (5, '主通道组');
+                insert into sys_xh (xh_id, xh_name) values (6, '按日期');");
+
+            string page = admin.Page("GwProduct.aspx");
+
+            Assert.Contains("<option value=\"4\" >4-行业短信</option>", page);
+            Assert.Contains("<option value=\"5\" >5-主通道组</option>", page);
+            Assert.Contains("<option value=\"6\" >6-按日期</option>", page);
+        }
+
+        [Fact]
+        public void SpPageOffersChannelsAndGroups()
+        {
+            TestDb.Scalar("delete from gw_op_group; insert into gw_op_group (group_id, group_name) values (5, '主通道组')");
+
+            string page = admin.Page("GwSp.aspx");
+
+            Assert.Contains("<option value=\"1\">1-移动</option>", page);
+            Assert.Contains("<option value=\"5\">5-主通道组</option>", page);
+        }
+
+        [Fact]
+        public void DmAndChargeLogFormsOpenOnTodaysDates()
+        {
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+
+            string dm = admin.Page("GwDm.aspx");
+            Assert.Contains("endDate: \"" + today + "\"", dm);
+            Assert.Contains("id=\"QueryDate\" name=\"QueryDate\" class=\"form-control\" value=\"" + today + "\"", dm);
+            string chargeLog = admin.Page("GwSpChargeLog.aspx");
+            Assert.Contains("name=\"sDate\" class=\"form-control\" value=\"" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "\"", chargeLog);
+            Assert.Contains("name=\"eDate\" class=\"form-control\" value=\"" + today + "\"", chargeLog);
+        }
+
         /// <summary>Opens the page with the console's clock (CONSOLE_CLOCK: seconds from the real time) at the given time of today.</summary>
         private string PageAt(string path, string time)
         {
