@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using Model;
 
 namespace Dao
@@ -14,16 +13,12 @@ namespace Dao
         public List<GwStatisItem> Query(DateTime beginTime, DateTime endTime, string clientID, string spID, string apID,
             string[] opIDs, string statisType, StatisOption options)
         {
-            DataTable table = QueryStatis(beginTime, endTime, clientID, spID, apID, opIDs, statisType, options,
+            return QueryStatis(beginTime, endTime, clientID, spID, apID, opIDs, statisType, options,
                 @"count(*) as cnt_total, count(*) filter (where ap_result = 1) as cnt_apfailed,
                   count(*) filter (where ap_result = 2) as cnt_rejected, count(op_result) as cnt_submited,
                   count(*) filter (where op_result = 4) as cnt_delivrd, count(*) filter (where op_result = 5) as cnt_opfailed,
-                  count(*) filter (where op_result = 2) as cnt_unknown");
-            var list = new List<GwStatisItem>();
-            foreach (DataRow row in table.Rows)
-            {
-                var r = new Common.DataRowReader(row);
-                list.Add(new GwStatisItem
+                  count(*) filter (where op_result = 2) as cnt_unknown",
+                r => new GwStatisItem
                 {
                     Title = r.GetString("title"),
                     APID = r.GetInt("ap_id"),
@@ -38,29 +33,27 @@ namespace Dao
                     CntOPFAILED = r.GetInt("cnt_opfailed"),
                     CntUnknown = r.GetInt("cnt_unknown")
                 });
-            }
-            return list;
         }
 
         /// <summary>
-        /// [beginTime, endTime) 内的日志按时间段和所选分组汇总，counts 为各计数列；
+        /// [beginTime, endTime) 内的日志按时间段和所选分组汇总，counts 为各计数列，map 读出每行；
         /// 客户、账号、接入点为空不过滤，通道列表为空不过滤
         /// </summary>
-        protected DataTable QueryStatis(DateTime beginTime, DateTime endTime, string clientID, string spID, string apID,
-            string[] opIDs, string statisType, StatisOption options, string counts)
+        protected List<T> QueryStatis<T>(DateTime beginTime, DateTime endTime, string clientID, string spID, string apID,
+            string[] opIDs, string statisType, StatisOption options, string counts, Func<Common.DataRowReader, T> map)
         {
             string groups = string.Format("{0} as ap_id, {1} as op_id, {2} as sp_id, {3} as client_id",
                 (options & StatisOption.AP) == StatisOption.AP ? "ap_id" : "0",
                 (options & StatisOption.OP) == StatisOption.OP ? "op_id" : "0",
                 (options & StatisOption.SP) == StatisOption.SP ? "sp_id" : "''",
                 (options & StatisOption.CLIENT) == StatisOption.CLIENT ? "client_id" : "''");
-            return Query("select to_char(ap_submit_time, @statisType) as title, " + groups + ", " + counts + @"
+            return QueryList("select to_char(ap_submit_time, @statisType) as title, " + groups + ", " + counts + @"
                 from gw_sm
                 where ap_submit_time >= @beginTime and ap_submit_time < @endTime
                   and (@clientID = '' or client_id = @clientID) and (@spID = '' or sp_id = @spID) and (@apID = '' or ap_id::text = @apID)
                   and (cardinality(@opIDs) = 0 or op_id::text = any(@opIDs))
                 group by 1, 2, 3, 4, 5
-                order by 1, 2, 3, 4, 5",
+                order by 1, 2, 3, 4, 5", map,
                 "statisType", statisType ?? "", "beginTime", beginTime, "endTime", endTime, "clientID", clientID ?? "",
                 "spID", spID ?? "", "apID", apID ?? "", "opIDs", opIDs);
         }

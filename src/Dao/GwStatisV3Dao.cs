@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Text;
 using Model;
 
@@ -22,13 +21,8 @@ namespace Dao
                 counts.AppendFormat("count(*) filter (where op_result = {0}) as op_status{0}{1}", i, i < 5 ? ", " : "");
             }
             string[] opIDs = string.IsNullOrEmpty(opID) ? new string[0] : new[] { opID };
-            DataTable table = QueryStatis(beginTime, endTime, clientID, spID, apID, opIDs, statisType, options, counts.ToString());
-
-            var list = new List<GwStatisV3Item>();
-            foreach (DataRow row in table.Rows)
-            {
-                var r = new Common.DataRowReader(row);
-                list.Add(new GwStatisV3Item
+            return QueryStatis(beginTime, endTime, clientID, spID, apID, opIDs, statisType, options, counts.ToString(),
+                r => new GwStatisV3Item
                 {
                     Title = r.GetString("title"),
                     APID = r.GetInt("ap_id"),
@@ -48,8 +42,6 @@ namespace Dao
                     OPStatus4 = r.GetInt("op_status4"),
                     OPStatus5 = r.GetInt("op_status5")
                 });
-            }
-            return list;
         }
     }
 }
