@@ -61,11 +61,11 @@ namespace Dao
         }
 
         /// <summary>号码（包含 mobile）及所在池，池为空不过滤</summary>
-        public System.Data.DataTable LoadMobileList(string mobile, string poolID)
+        public List<Common.DataRowReader> LoadMobileList(string mobile, string poolID)
         {
-            return Query(@"select m.pool_id, p.pool_name, m.mobile from gw_black_mobile m join gw_black_pool p on p.pool_id = m.pool_id
+            return QueryList(@"select m.pool_id, p.pool_name, m.mobile from gw_black_mobile m join gw_black_pool p on p.pool_id = m.pool_id
                 where m.mobile like '%' || @mobile || '%' and (@poolID = '' or m.pool_id::text = @poolID) order by m.pool_id, m.mobile",
-                "mobile", mobile ?? "", "poolID", poolID ?? "");
+                r => r, "mobile", mobile ?? "", "poolID", poolID ?? "");
         }
 
         /// <summary>把号码加入池（已在池中的略过），返回新加入的条数</summary>

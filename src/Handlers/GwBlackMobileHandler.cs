@@ -1,4 +1,3 @@
-using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -97,9 +96,8 @@ public class GwBlackMobileHandler : HandlerBase
     private void LoadMobileList(GwBlackPoolDao dao)
     {
         var sb = new StringBuilder();
-        foreach (DataRow row in dao.LoadMobileList(AppContext.GetString("mobile"), AppContext.GetString("blackpool")).Rows)
+        foreach (DataRowReader mobile in dao.LoadMobileList(AppContext.GetString("mobile"), AppContext.GetString("blackpool")))
         {
-            var mobile = new DataRowReader(row);
             sb.AppendFormat("<tr><td>{0}</td><td>{1}</td><td><a href='javascript:;' class='btn btn-danger btn-xs action-mobile-delete' data-id='{2}' data-moblie='{0}'>删除</a></td></tr>",
                 HttpUtility.HtmlEncode(mobile.GetString("mobile")), HttpUtility.HtmlEncode(mobile.GetString("pool_name")), mobile.GetInt("pool_id"));
         }
