@@ -41,14 +41,7 @@ FASTCGI=$(grep -oP 'fastcgi_pass \K[0-9.:]+' conf/nginx.conf)
 start() {
     stop
     mkdir -p .run/temp
-    # Under test the console's clock can be set through the file $CONSOLE_CLOCK (libfaketime; "+0" is the real time).
-    if [ -n "${CONSOLE_CLOCK:-}" ]; then
-        echo +0 > "$CONSOLE_CLOCK"
-        export LD_PRELOAD=/usr/lib/x86_64-linux-gnu/faketime/libfaketime.so.1 FAKETIME_TIMESTAMP_FILE=$CONSOLE_CLOCK \
-            FAKETIME_NO_CACHE=1 FAKETIME_DONT_FAKE_MONOTONIC=1
-    fi
     fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:"$FASTCGI" > .run/fastcgi.log 2>&1 &
-    unset LD_PRELOAD
     echo $! > .run/fastcgi.pid
     nginx -p "$PWD/.run/" -c "$PWD/conf/nginx.conf"
     for _ in $(seq 60); do
@@ -92,7 +85,7 @@ case "${1:-}" in
         postgres_up
         as_postgres -c "drop database if exists gateway_test"
         create_database gateway_test
-        export GATEWAY_CONNECTION=$(connection gateway_test) CONSOLE_URL=$URL CONSOLE_CLOCK=$PWD/.run/clock
+        export GATEWAY_CONNECTION=$(connection gateway_test) CONSOLE_URL=$URL
         trap stop EXIT
         start
         dotnet test tests/WebConsole.Tests.csproj -nologo

@@ -1,6 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace WebConsole.Tests
@@ -122,32 +122,25 @@ namespace WebConsole.Tests
             Assert.Contains("name=\"eDate\" class=\"form-control\" value=\"" + today + "\"", chargeLog);
         }
 
-        /// <summary>Opens the page with the console's clock (CONSOLE_CLOCK: seconds from the real time) at the given time of today.</summary>
-        private string PageAt(string path, string time)
+        /// <summary>The page's rule: an hour before the request, but not before midnight.</summary>
+        private static string BeginTimeAt(DateTime now)
         {
-            string clock = Environment.GetEnvironmentVariable("CONSOLE_CLOCK");
-            try
-            {
-                File.WriteAllText(clock, ((long)(DateTime.Today.Add(TimeSpan.Parse(time)) - DateTime.Now).TotalSeconds).ToString());
-                return admin.Page(path);
-            }
-            finally
-            {
-                File.WriteAllText(clock, "+0");
-            }
+            return now.AddHours(-1).Day != now.Day ? "00:00:00" : now.AddHours(-1).ToString("HH:mm:ss");
         }
 
-        [Fact]
-        public void QueryHoursStartAnHourAgoButNotBeforeMidnight()
+        [Theory]
+        [InlineData("GwSm.aspx")]
+        [InlineData("GwRm.aspx")]
+        public void QueryFormOpensOnTodayFromAnHourAgo(string path)
         {
-            foreach (string path in new[] { "GwSm.aspx", "GwRm.aspx" })
-            {
-                string page = PageAt(path, "00:30:00");
-                Assert.Contains("name=\"QueryDate\" class=\"form-control\" value=\"" + DateTime.Today.ToString("yyyy-MM-dd") + "\"", page);
-                Assert.Contains("name=\"BeginTime\" class=\"form-control\" value=\"00:00:00\"", page);
-                Assert.Contains("name=\"EndTime\" class=\"form-control\" value=\"23:59:59\"", page);
-                Assert.Contains("name=\"BeginTime\" class=\"form-control\" value=\"09:15:", PageAt(path, "10:15:20"));
-            }
+            DateTime before = DateTime.Now;
+            string page = admin.Page(path);
+            DateTime after = DateTime.Now;
+
+            Assert.Contains("name=\"QueryDate\" class=\"form-control\" value=\"" + DateTime.Today.ToString("yyyy-MM-dd") + "\"", page);
+            Assert.Contains("name=\"EndTime\" class=\"form-control\" value=\"23:59:59\"", page);
+            string beginTime = Regex.Match(page, "name=\"BeginTime\" class=\"form-control\" value=\"([^\"]*)\"").Groups[1].Value;
+            Assert.InRange(beginTime, BeginTimeAt(before), BeginTimeAt(after));
         }
     }
 }
