@@ -71,14 +71,19 @@ namespace WebConsole.Tests
         }
 
         [Fact]
-        public void EveryPageOpensForTheAdministrator()
+        public void MenuLinksEveryPageAndEachOpensForTheAdministrator()
         {
             var console = ConsoleClient.Admin();
-            foreach (string page in new[] { "GwBlackPool", "GwOpGroup", "GwOpStop", "GwDm", "GwStatisV3", "AlarmLog", "Setting",
-                "gwstrategyupdate", "GwTransfer", "VersionHistory", "Error", "Pass" })
+            string welcome = console.Page("Welcome.aspx");
+            foreach (string page in new[] { "Welcome", "Pass", "SysUser", "Setting", "GwStrategy", "gwauditcache", "GwAp", "GwOp",
+                "GwOpStop", "GwOpGroup", "GwBlackPool", "GwTransfer", "GwClient", "GwSp", "GwProduct", "GwSpChargeLog", "GwSm", "GwDm",
+                "GwRm", "GwStatis", "GwStatisV3", "GwStatisRefund", "TableSpace", "AlarmLog", "VersionHistory" })
             {
+                Assert.Contains("<a href=\"/" + page + ".aspx\">", welcome);
                 console.Page(page + ".aspx");
             }
+            console.Page("gwstrategyupdate.aspx");
+            console.Page("Error.aspx");
         }
     }
 }
