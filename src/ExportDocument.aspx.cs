@@ -65,6 +65,10 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
             beginTimeHH = (DateTime.Now.AddHours(-1).Day == DateTime.Now.Day ? DateTime.Now.AddHours(-1).ToString("HH:mm:ss") : "00:00:00");
         }
         string EndTimeHH = AppContext.GetString("EndTime");//结束时间
+        if (string.IsNullOrEmpty(EndTimeHH))
+        {
+            EndTimeHH = DateTime.Now.Date.AddSeconds(-1).ToString("HH:mm:ss");
+        }
         string statistype = AppContext.GetString("Statistype");
         StatisOption statisOption = (StatisOption)AppContext.GetInt("Statisoption");
         ExportGwStatisV3(LoadGwStatisV3(beginTimeHH, EndTimeHH, ClientID, SpID, apID, OpID, statistype, statisOption));

@@ -73,16 +73,16 @@ public partial class _GwAp : PageBase<SysUser>
             {
                 str = string.Empty;
             }
-        }
 
-        if (config.Value<int>("apInThreshold") > 0)
-        {
-            str += "当入口流量小于 <span class='label label-success'>" + config.Value<string>("apInThreshold") + "条/5分钟</span> 时告警；";
-        }
+            if (config.Value<int>("apInThreshold") > 0)
+            {
+                str += "当入口流量小于 <span class='label label-success'>" + config.Value<string>("apInThreshold") + "条/5分钟</span> 时告警；";
+            }
 
-        if (config.Value<int>("apPendingThreshold") > 0)
-        {
-            str += "当入口流量阻塞大于<span class='label label-success'>" + config.Value<string>("apPendingThreshold") + "条</span> 时告警";
+            if (config.Value<int>("apPendingThreshold") > 0)
+            {
+                str += "当入口流量阻塞大于<span class='label label-success'>" + config.Value<string>("apPendingThreshold") + "条</span> 时告警";
+            }
         }
 
         return str;

@@ -102,7 +102,7 @@ public partial class GwAuditCache : PageBase<SysUser>, IRequiresSessionState
         {
             foreach (GwOp op in GwOpDao.LoadInfoList())
             {
-                sb.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", op.OpID, op.OpName);
+                sb.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", op.OpID, HttpUtility.HtmlEncode(op.OpName));
             }
         }
 
@@ -146,11 +146,11 @@ public partial class GwAuditCache : PageBase<SysUser>, IRequiresSessionState
         {
             if (strategyId != null && strategyId == mxj.StrategyId.ToString())
             {
-                strMsg += "<option value=\"" + mxj.StrategyId + "\" selected>" + mxj.StrategyName + "</option>";
+                strMsg += "<option value=\"" + mxj.StrategyId + "\" selected>" + HttpUtility.HtmlEncode(mxj.StrategyName) + "</option>";
             }
             else
             {
-                strMsg += "<option value=\"" + mxj.StrategyId + "\">" + mxj.StrategyName + "</option>";
+                strMsg += "<option value=\"" + mxj.StrategyId + "\">" + HttpUtility.HtmlEncode(mxj.StrategyName) + "</option>";
             }
         }
         return strMsg;

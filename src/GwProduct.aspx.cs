@@ -66,7 +66,7 @@ public partial class _GwProduct : PageBase<SysUser>
         sb.AppendFormat("<option value=\"{0}\" >{1}</option>", 0, "--请选择通道组--");
         foreach (var item in GroupList)
         {
-            sb.AppendFormat("<option value=\"{0}\" >{0}-{1}</option>", item.GroupID, item.GroupName);
+            sb.AppendFormat("<option value=\"{0}\" >{0}-{1}</option>", item.GroupID, HttpUtility.HtmlEncode(item.GroupName));
         }
         return sb.ToString();
     }
@@ -97,11 +97,11 @@ public partial class _GwProduct : PageBase<SysUser>
         {
             if (groupID == item.GroupID)
             {
-                sb.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", item.GroupID, item.GroupName);
+                sb.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", item.GroupID, HttpUtility.HtmlEncode(item.GroupName));
             }
             else
             {
-                sb.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", item.GroupID, item.GroupName);
+                sb.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", item.GroupID, HttpUtility.HtmlEncode(item.GroupName));
             }
         }
         return sb.ToString();

@@ -50,11 +50,11 @@ public class _GwSp : PageBase<Model.SysUser>
         {
             if (groupID == o.GroupID)
             {
-                str.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", o.GroupID, o.GroupName);
+                str.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", o.GroupID, System.Web.HttpUtility.HtmlEncode(o.GroupName));
             }
             else
             {
-                str.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", o.GroupID, o.GroupName);
+                str.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", o.GroupID, System.Web.HttpUtility.HtmlEncode(o.GroupName));
             }
         }
         return str.ToString();
@@ -73,11 +73,11 @@ public class _GwSp : PageBase<Model.SysUser>
         {
             if (opId == o.OpID)
             {
-                str.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", o.OpID, o.OpName);
+                str.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", o.OpID, System.Web.HttpUtility.HtmlEncode(o.OpName));
             }
             else
             {
-                str.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", o.OpID, o.OpName);
+                str.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", o.OpID, System.Web.HttpUtility.HtmlEncode(o.OpName));
             }
         }
         return str.ToString();

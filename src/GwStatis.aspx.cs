@@ -181,7 +181,7 @@ public class GwStatis : PageBase<SysUser>
             {
                 if (AppContext.ContainsTargetID("502", op.OpID.ToString()))
                 {
-                    sb.AppendFormat("<option value=\"{0}\" {2}>{0}-{1}</option>", op.OpID, op.OpName, op.OpID.ToString() == this.SelectedOPID ? "selected" : "");
+                    sb.AppendFormat("<option value=\"{0}\" {2}>{0}-{1}</option>", op.OpID, System.Web.HttpUtility.HtmlEncode(op.OpName), op.OpID.ToString() == this.SelectedOPID ? "selected" : "");
                 }
             }
         }
@@ -246,13 +246,14 @@ public class GwStatis : PageBase<SysUser>
         DateTime dateTime2 = begintime.AddDays(-1.0);
         begintime = DateTime.Parse(dateTime2.ToString("yyyy-MM-dd"));
         DateTime endtime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd"));
-        if (!string.IsNullOrEmpty(base.Request["begintime"].ToString()))
+        DateTime parsed;
+        if (DateTime.TryParse(base.Request["begintime"], out parsed))
         {
-            begintime = DateTime.Parse(base.Request["begintime"]);
+            begintime = parsed;
         }
-        if (!string.IsNullOrEmpty(base.Request["endtime"].ToString()))
+        if (DateTime.TryParse(base.Request["endtime"], out parsed))
         {
-            endtime = DateTime.Parse(base.Request["endtime"]);
+            endtime = parsed;
         }
         this.BeginTime = begintime;
         this.EndTime = endtime;
@@ -335,7 +336,7 @@ public class GwStatis : PageBase<SysUser>
                 }
                 if ((this.SelectedOptions & StatisOption.OP) == StatisOption.OP)
                 {
-                    sb.AppendFormat("<td>{0}</td>", this.GetOpName(item.OPID));
+                    sb.AppendFormat("<td>{0}</td>", System.Web.HttpUtility.HtmlEncode(this.GetOpName(item.OPID)));
                 }
                 if ((this.SelectedOptions & StatisOption.SP) == StatisOption.SP)
                 {

@@ -18,6 +18,10 @@ public class _GwStatisRefund : PageBase<Model.SysUser>
 
         if (IsPostBack)
         {
+            DateTime time;
+            SelectedSpID = Request["SpID"];
+            StartTime = DateTime.TryParse(Request["begintime"], out time) ? time : new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            EndTime = DateTime.TryParse(Request["endtime"], out time) ? time : new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddDays(-1);
             return;
         }
 

@@ -185,7 +185,7 @@ public class GwStatisV3Page : PageBase<Model.SysUser>, IRequiresSessionState
                 // written regardless.
                 if (AppContext.ContainsTargetID("502", op.OpID.ToString()))
                 {
-                    strBld.AppendFormat("<option value=\"{0}\" {2}>{0}-{1}</option>", op.OpID, op.OpName,
+                    strBld.AppendFormat("<option value=\"{0}\" {2}>{0}-{1}</option>", op.OpID, System.Web.HttpUtility.HtmlEncode(op.OpName),
                         op.OpID.ToString() == SelectedOPID ? "selected" : "");
                 }
             }

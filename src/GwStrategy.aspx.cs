@@ -45,7 +45,7 @@ public partial class _GwStrategy : PageBase<SysUser>, IRequiresSessionState
                 ix += 1;
                 strMsg += "<tr class=\"row-" + (ix % 2) + "\" >";
                 strMsg += "<td><input type=\"checkbox\" name=\"checkbox\" value=\"" + obj.StrategyId + "\" /></td>";
-                strMsg += "<td>" + obj.StrategyName + "</td>";
+                strMsg += "<td>" + System.Web.HttpUtility.HtmlEncode(obj.StrategyName) + "</td>";
                 strMsg += "<td nowrap=\"true\">";
                 strMsg += "<a class=\"operator\" href=\"javascript:disEdit('" + obj.StrategyId + "');\">";
                 strMsg += "\t<img src=\"images/op_01.gif\" alt=\"编辑\" title=\"编辑\" />";

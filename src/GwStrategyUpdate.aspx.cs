@@ -60,10 +60,10 @@ public class _GwStrategyUpdate : PageBase<Model.SysUser>, System.Web.SessionStat
             case "delSelect":
                 CheckRight("1014", FailedOperation.Redirect);
                 string[] ids = Request["StrategyId"].Split(',');
-                bool deleted = false;
+                bool deleted = true;
                 foreach (string id in ids)
                 {
-                    deleted = del(id);
+                    deleted &= del(id);
                 }
                 AlertAndEnd(deleted ? "删除成功！" : "删除失败！", ListPage);
                 break;

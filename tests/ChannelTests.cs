@@ -123,14 +123,17 @@ namespace WebConsole.Tests
         [Fact]
         public void GroupPageShowsEachChannelAndWeight()
         {
-            TestDb.Scalar(@"insert into gw_op_group (group_name, group_data) values ('组一', '[{""opid"":1,""weight"":3},{""opid"":2,""weight"":1}]')");
+            TestDb.Scalar(@"update gw_op set op_name = '联通&电信' where op_id = 2;
+                insert into gw_op_group (group_name, group_data) values ('组一', '[{""opid"":1,""weight"":3},{""opid"":2,""weight"":1}]'), ('A&B', '[]')");
 
             string page = admin.Page("GwOpGroup.aspx");
 
             Assert.Contains("<td>组一</td>", page);
             Assert.Contains("权重 = <span class=\"label label-success\">3</span> <span class=\"label label-primary\">1-移动</span>", page);
-            Assert.Contains("权重 = <span class=\"label label-success\">1</span> <span class=\"label label-primary\">2-联通</span>", page);
+            Assert.Contains("权重 = <span class=\"label label-success\">1</span> <span class=\"label label-primary\">2-联通&amp;电信</span>", page);
+            Assert.Contains("<td>A&amp;B</td>", page);
             Assert.Contains("var opList = [{\"OpID\":1,\"OpName\":\"移动\"", page);
+            Assert.Contains("\"OpName\":\"联通\\u0026电信\"", page);
         }
     }
 }

@@ -28,11 +28,11 @@ namespace WebConsole.Tests
         [Fact]
         public void AuditPageShowsChannelOptionsAndThePostedFilters()
         {
-            TestDb.Scalar("delete from gw_op; insert into gw_op (op_id, op_name) values (1, '移动')");
+            TestDb.Scalar("delete from gw_op; insert into gw_op (op_id, op_name) values (1, '移动&联通')");
 
             string page = admin.PostPage("gwauditcache.aspx", "StartTime", "2026-01-02", "EndTime", "2026-01-09", "AuditingStatus", "10", "SpIDs", "S1");
 
-            Assert.Contains("<option value=\"1\">1-移动</option>", page);
+            Assert.Contains("<option value=\"1\">1-移动&amp;联通</option>", page);
             Assert.Contains("name=\"startTime\" id=\"startTime\" value=\"2026-01-02\"", page);
             Assert.Contains("name=\"endTime\" id=\"endTime\" value=\"2026-01-09\"", page);
             Assert.Contains("<input class=\"icheck-me\" type=\"radio\" checked", page);
@@ -59,11 +59,12 @@ namespace WebConsole.Tests
         [Fact]
         public void SettingsPageFillsItsFormFromTheSettingsRow()
         {
-            TestDb.Scalar("update gw_setting set gw_name = '网关甲', smtp_server = 'smtp.example.com', smtp_ssl = true");
+            TestDb.Scalar("update gw_setting set gw_name = '网关甲', welcome_message = '<p>欢迎</p>', smtp_server = 'smtp.example.com', smtp_ssl = true");
 
             string page = admin.Page("Setting.aspx");
 
             Assert.Contains("var setting = {\"GwName\":\"网关甲\"", page);
+            Assert.Contains("\"WelcomeMessage\":\"\\u003cp\\u003e欢迎\\u003c/p\\u003e\"", page);
             Assert.Contains("\"SmtpServer\":\"smtp.example.com\"", page);
             Assert.Contains("\"SmtpSSL\":true};", page);
             Assert.Contains("$(\"#\" + name).val(value);", page);

@@ -67,6 +67,11 @@ namespace WebConsole.Tests
             Assert.Equal(17, rows[0].Length);
             Assert.Equal(new[] { "日期", "接入点", "通道", "账号", "客户", "AP接收总量" }, rows[0].Take(6));
             Assert.Equal(new[] { "2026年01月", "", "1-移动", "", "", "2", "0", "0", "1", "0", "1", "2", "1", "0", "1", "50%", "100%" }, rows[1]);
+
+            TestDb.Message(DateTime.Today.ToString("yyyy-MM-dd 00:00"), 1, 1, "S1", "C1", null, 4);
+            rows = admin.Workbook("ExportDocument.aspx?action=exportGwStatisV3&ApMID=&ClientID=&SPID=&OPID=&BeginTime=00:00:00&EndTime=&Statistype="
+                + Uri.EscapeDataString("YYYY\"年\"MM\"月\"") + "&Statisoption=2");
+            Assert.Equal(DateTime.Today.ToString("yyyy年MM月"), rows[1][0]);
         }
 
         [Fact]
@@ -88,25 +93,25 @@ namespace WebConsole.Tests
         {
             TestDb.Scalar(@"delete from gw_product_class; delete from gw_op_group; delete from sys_xh;
                 insert into gw_product_class (id, name) values (4, '行业短信');
-                insert into gw_op_group (group_id, group_name) values (5, '主通道组');
+                insert into gw_op_group (group_id, group_name) values (5, '主&备通道组');
                 insert into sys_xh (xh_id, xh_name) values (6, '按日期');");
 
             string page = admin.Page("GwProduct.aspx");
 
             Assert.Contains("<option value=\"4\" >4-行业短信</option>", page);
-            Assert.Contains("<option value=\"5\" >5-主通道组</option>", page);
+            Assert.Contains("<option value=\"5\" >5-主&amp;备通道组</option>", page);
             Assert.Contains("<option value=\"6\" >6-按日期</option>", page);
         }
 
         [Fact]
         public void SpPageOffersChannelsAndGroups()
         {
-            TestDb.Scalar("delete from gw_op_group; insert into gw_op_group (group_id, group_name) values (5, '主通道组')");
+            TestDb.Scalar("delete from gw_op_group; insert into gw_op_group (group_id, group_name) values (5, '主&备通道组')");
 
             string page = admin.Page("GwSp.aspx");
 
             Assert.Contains("<option value=\"1\">1-移动</option>", page);
-            Assert.Contains("<option value=\"5\">5-主通道组</option>", page);
+            Assert.Contains("<option value=\"5\">5-主&amp;备通道组</option>", page);
         }
 
         [Fact]

@@ -26,10 +26,12 @@ namespace WebConsole.Tests
         {
             Add("甲一");
             Add("乙二");
+            Add("R&D");
 
             string all = admin.Page("GwStrategy.aspx");
             Assert.Contains("<td>甲一</td>", all);
             Assert.Contains("<td>乙二</td>", all);
+            Assert.Contains("<td>R&amp;D</td>", all);
             string filtered = admin.Page("GwStrategy.aspx?StrategyName=" + System.Uri.EscapeDataString("甲"));
             Assert.Contains("disEdit('" + IdOf("甲一") + "')", filtered);
             Assert.DoesNotContain("乙二", filtered);

@@ -11,7 +11,7 @@ namespace WebConsole.Tests
         public StatisTests()
         {
             TestDb.Scalar(@"delete from gw_sm; delete from gw_op; delete from gw_client; delete from gw_sp;
-                insert into gw_op (op_id, op_name) values (1, '移动'), (2, '联通');
+                insert into gw_op (op_id, op_name) values (1, '移动'), (2, '联通&电信');
                 insert into gw_client (client_id, client_name) values ('C1', '客户一'), ('C2', '客户二');
                 insert into gw_sp (sp_id, client_id) values ('S1', 'C1'), ('S2', 'C2');");
             TestDb.Message("2026-01-01 10:00", 1, 1, "S1", "C1", null, 4);
@@ -31,7 +31,7 @@ namespace WebConsole.Tests
 
             Assert.Contains("<th nowrap=\"nowrap\">通道</th>", page);
             Assert.Contains("<td>2026年01月01日</td><td>1-移动</td><td>1</td><td>0</td><td>0</td><td>1</td><td>1</td><td>0</td><td>0</td><td>100%</td><td>100%</td>", page);
-            Assert.Contains("<td>2026年01月01日</td><td>2-联通</td><td>1</td><td>0</td><td>0</td><td>1</td><td>0</td><td>1</td><td>0</td><td>0%</td>", page);
+            Assert.Contains("<td>2026年01月01日</td><td>2-联通&amp;电信</td><td>1</td><td>0</td><td>0</td><td>1</td><td>0</td><td>1</td><td>0</td><td>0%</td>", page);
             Assert.Contains("<td>2026年02月01日</td><td>1-移动</td><td>1</td><td>0</td><td>0</td><td>1</td><td>0</td><td>0</td><td>1</td><td>0%</td><td>0%</td>", page);
         }
 
@@ -65,6 +65,12 @@ namespace WebConsole.Tests
             Assert.Contains("<option value=\"S1\" >C1-S1</option>", page);
             Assert.Contains("value=\"" + first.ToString("yyyy-MM-dd") + "\"", page);
             Assert.Contains("value=\"" + first.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd") + "\"", page);
+
+            string viewState = Regex.Match(page, "name=\"__VIEWSTATE\" id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value;
+            page = admin.PostPage("GwStatisRefund.aspx", "__VIEWSTATE", viewState, "SpID", "S1", "begintime", "2026-01-05", "endtime", "2026-01-20");
+            Assert.Contains("<option value=\"S1\" selected>C1-S1</option>", page);
+            Assert.Contains("value=\"2026-01-05\"", page);
+            Assert.Contains("value=\"2026-01-20\"", page);
         }
     }
 }

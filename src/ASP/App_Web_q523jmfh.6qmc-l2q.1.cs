@@ -80,7 +80,7 @@ namespace ASP
             __w.Write("\r\n    <script>\r\n        $(function () {\r\n            var setting = ");
             __PageInspector_EndRenderTracing(new object[] { __w });
             __PageInspector_BeginRenderTracing(new object[] { __w, "/web/Setting.aspx", 369, 63, false });
-            __w.Write(Newtonsoft.Json.JsonConvert.SerializeObject(Setting));
+            __w.Write(Newtonsoft.Json.JsonConvert.SerializeObject(Setting, new Newtonsoft.Json.JsonSerializerSettings { StringEscapeHandling = Newtonsoft.Json.StringEscapeHandling.EscapeHtml }));
             __PageInspector_EndRenderTracing(new object[] { __w });
             __PageInspector_BeginRenderTracing(new object[] { __w, "/web/Setting.aspx", 432, 3326, true });
             this.WriteUTF8ResourceString(@__w, 0, 3326, true);

@@ -206,7 +206,7 @@ namespace ASP
                     data: { action: ""addGwBlackMobile"", mobile: mobile, blackpool: blackpool },
                     success: function (r) {
                         lannedor.alert(r.Message, r.OK, function () {
-                            loadPageList();
+                            loadblackPoolMobileList();
                         });
                     }
                 });

@@ -41,7 +41,7 @@ public class GwOpGroupPage : PageBase<SysUser>, IRequiresSessionState
     {
         using (var dao = new Dao.GwOpDao())
         {
-            return Newtonsoft.Json.JsonConvert.SerializeObject(dao.LoadInfoList());
+            return Newtonsoft.Json.JsonConvert.SerializeObject(dao.LoadInfoList(), new Newtonsoft.Json.JsonSerializerSettings { StringEscapeHandling = Newtonsoft.Json.StringEscapeHandling.EscapeHtml });
         }
     }
 
@@ -57,7 +57,7 @@ public class GwOpGroupPage : PageBase<SysUser>, IRequiresSessionState
             foreach (var item in OpGroupList)
             {
                 sb.AppendLine("<tr>");
-                sb.AppendFormat("<td>{0}</td>", item.GroupName);
+                sb.AppendFormat("<td>{0}</td>", HttpUtility.HtmlEncode(item.GroupName));
                 sb.AppendFormat("<td>{0}</td>", FormatGroupData(item.GroupData));
                 sb.AppendFormat("<td><a href=\"javascript:;\"  class=\"action-modal-edit btn btn-xs btn-danger\" data-id=\"{0}\">编辑</a>&nbsp;<a href=\"javascript:;\"  class=\"action-delete btn btn-xs btn-default\" data-id=\"{0}\">删除</a></td>", item.GroupID);
                 sb.AppendLine("</tr>");
@@ -80,7 +80,7 @@ public class GwOpGroupPage : PageBase<SysUser>, IRequiresSessionState
         var jarr = Newtonsoft.Json.JsonConvert.DeserializeObject<Newtonsoft.Json.Linq.JArray>(data);
         foreach (var jobj in jarr)
         {
-            sb.AppendFormat("<p>  权重 = <span class=\"label label-success\">{1}</span> <span class=\"label label-primary\">{0}</span> </p>", GetOpName(jobj.Value<int>("opid")), jobj.Value<int>("weight"));
+            sb.AppendFormat("<p>  权重 = <span class=\"label label-success\">{1}</span> <span class=\"label label-primary\">{0}</span> </p>", HttpUtility.HtmlEncode(GetOpName(jobj.Value<int>("opid"))), jobj.Value<int>("weight"));
         }
         return sb.ToString();
     }
