@@ -1,36 +1,35 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using Model;
-using Dao;
-using System.Text;
 
-public partial class _GwClient : PageBase<SysUser>
-{
-    protected List<GwProduct> getGwProductList;
-    protected void Page_Load(object sender, EventArgs e)
-    {
-        CheckRight("301", Common.FailedOperation.ShowError);
-        using (GwProductDao gwProductDao = new GwProductDao())
-        {
-            getGwProductList = gwProductDao.getGwProductList();
+public partial class _GwOp : PageBase<Model.SysUser>, System.Web.SessionState.IRequiresSessionState {
+    private List<Model.GwBlackPool> GwPoolList;
+    public string SelectedGwPoolID { get; set; }
+
+    protected void Page_Load(object sender, EventArgs e) {
+        base.CheckRight("202", Common.FailedOperation.Redirect);
+
+        using (var dao = new Dao.GwBlackPoolDao()) {
+            GwPoolList = dao.LoadOpInfoList();
         }
     }
 
-    public string GetGwProductOptionsAll()
-    {
-        StringBuilder sb = new StringBuilder();
-        if (getGwProductList.Count == 0)
-        {
-            return "<option value=''>无产品信息</option>";
+    protected string GenerateOPIDOptions() {
+        var str = new System.Text.StringBuilder();
+        if (GwPoolList.Count == 0) {
+            str.Append("<option value=\"\">暂无黑名单池</option>");
+        } else {
+            str.Append("<option value=\"\">不设置</option>");
+            foreach (var op in GwPoolList) {
+                if (AppContext.ContainsTargetID("202", op.PoolID.ToString())) {
+                    str.AppendFormat("<option value=\"{0}\" {2}>{1}</option>", HttpUtility.HtmlAttributeEncode(op.PoolID.ToString()), HttpUtility.HtmlEncode(op.PoolName),
+                        op.PoolID.ToString() == SelectedGwPoolID ? "selected" : "");
+                }
+            }
         }
-        sb.AppendFormat("<option value=\"{0}\" >{1}</option>", "", "--请选择产品--");
-        foreach (GwProduct gwProduct in getGwProductList)
-        {
-            sb.AppendFormat("<option value=\"{0}\" >{0}-{1}-{2}</option>", gwProduct.id, gwProduct.name, (gwProduct.is_default == 0 ? "否" : "默认"));
-        }
-        return sb.ToString();
+        return str.ToString();
     }
 }
