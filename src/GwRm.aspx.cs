@@ -24,7 +24,7 @@ public partial class _GwRm : PageBase<SysUser>
     {
         get
         {
-            string queryDate = ((HandlerContext)this.AppContext).GetString("QueryDate");
+            string queryDate = AppContext.GetString("QueryDate");
             if (String.IsNullOrEmpty(queryDate))
                 return DateTime.Today.ToString("yyyy-MM-dd");
             else
@@ -39,7 +39,7 @@ public partial class _GwRm : PageBase<SysUser>
     {
         get
         {
-            string beginTime = ((HandlerContext)this.AppContext).GetString("BeginTime");
+            string beginTime = AppContext.GetString("BeginTime");
             if (!String.IsNullOrEmpty(beginTime)) return beginTime;
             if (DateTime.Now.AddHours(-1).Day != DateTime.Now.Day) return "00:00:00";
             return DateTime.Now.AddHours(-1).ToString("HH:mm:ss");
@@ -53,7 +53,7 @@ public partial class _GwRm : PageBase<SysUser>
     {
         get
         {
-            string endTime = ((HandlerContext)this.AppContext).GetString("EndTime");
+            string endTime = AppContext.GetString("EndTime");
             if (!String.IsNullOrEmpty(endTime)) return endTime;
             return DateTime.Now.Date.AddSeconds(-1).ToString("HH:mm:ss");
         }

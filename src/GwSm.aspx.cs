@@ -37,9 +37,7 @@ public class _GwSm : PageBase<SysUser>, IRequiresSessionState
     {
         get
         {
-            // AppContext is cast to HandlerContext; an InvalidCastException is thrown if it is
-            // another type.
-            string date = ((HandlerContext)AppContext).GetString("QueryDate");
+            string date = AppContext.GetString("QueryDate");
             if (string.IsNullOrEmpty(date))
             {
                 return DateTime.Today.ToString("yyyy-MM-dd");
@@ -52,7 +50,7 @@ public class _GwSm : PageBase<SysUser>, IRequiresSessionState
     {
         get
         {
-            string begintime = ((HandlerContext)AppContext).GetString("BeginTime");
+            string begintime = AppContext.GetString("BeginTime");
             if (!string.IsNullOrEmpty(begintime)) { return begintime; }
             // The default is one hour ago, but never earlier than midnight today. At 00:30 one
             // hour ago falls on the previous day, so "00:00:00" is returned; at 10:15:20 the
@@ -68,7 +66,7 @@ public class _GwSm : PageBase<SysUser>, IRequiresSessionState
     {
         get
         {
-            string endtime = ((HandlerContext)AppContext).GetString("EndTime");
+            string endtime = AppContext.GetString("EndTime");
             if (!string.IsNullOrEmpty(endtime)) { return endtime; }
             // Midnight today minus one second is 23:59:59 of the previous day, so the default end
             // time is always "23:59:59".

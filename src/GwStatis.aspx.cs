@@ -242,10 +242,8 @@ public class GwStatis : PageBase<SysUser>
 
     private void QueryAndFillTable()
     {
-        DateTime begintime = DateTime.Now;
-        DateTime dateTime2 = begintime.AddDays(-1.0);
-        begintime = DateTime.Parse(dateTime2.ToString("yyyy-MM-dd"));
-        DateTime endtime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd"));
+        DateTime begintime = DateTime.Now.AddDays(-1).Date;
+        DateTime endtime = DateTime.Now.Date;
         DateTime parsed;
         if (DateTime.TryParse(base.Request["begintime"], out parsed))
         {
@@ -262,10 +260,8 @@ public class GwStatis : PageBase<SysUser>
         this.StatisType = base.Request["StatisType"];
         this.SelectedOPID = base.Request["OPID"];
         this.SelectedAPID = base.Request["APID"];
-        string str = (base.Request["StatisOption"] == null) ? string.Empty : base.Request["StatisOption"];
-        char[] separator = ",".ToCharArray();
-        StringSplitOptions options = StringSplitOptions.RemoveEmptyEntries;
-        foreach (string val in str.Split(separator, options))
+        string str = base.Request["StatisOption"] ?? string.Empty;
+        foreach (string val in str.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
         {
             this.SelectedOptions |= (StatisOption)Convert.ToInt32(val);
         }
