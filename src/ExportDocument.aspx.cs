@@ -34,16 +34,16 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
         switch (AppContext.GetString("action"))
         {
             case "exPortGwSp"://SP账号文档导出
-                this.ExPortGwSp();
+                this.ExportGwSp();
                 break;
             case "exPortGwSm"://短信导出数据
                 this.ExportGwSmData();
                 break;
             case "exportGwStatisV3"://统计报表文档导出
-                this.ExprortGwStatisV3();
+                this.ExportGwStatisV3();
                 break;
             case "exGwProduct"://产品管理文档导出
-                this.ExGwProduct();
+                this.ExportGwProduct();
                 break;
             default:
                 break;
@@ -53,7 +53,7 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
     /// <summary>
     /// 短信统计V3文档导出
     /// </summary>
-    private void ExprortGwStatisV3()
+    private void ExportGwStatisV3()
     {
         string apID = AppContext.GetString("ApMID");//接入点
         string OpID = AppContext.GetString("OPID");//通道
@@ -215,10 +215,10 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
     private static string GetOpName(List<GwOp> oplist, int opID)
     {
         if (oplist == null) return string.Empty;
-        var ap = oplist.Find(p => p.OpID == opID);
-        if (ap != null)
+        var op = oplist.Find(p => p.OpID == opID);
+        if (op != null)
         {
-            return string.Format("{0}-{1}", ap.OpID, ap.OpName);
+            return string.Format("{0}-{1}", op.OpID, op.OpName);
         }
         return string.Empty;
     }
@@ -285,7 +285,7 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
     /// <summary>
     /// SP账号导出
     /// </summary>
-    private void ExPortGwSp()
+    private void ExportGwSp()
     {
         string SpID = AppContext.GetString("SpID");//账号
         string ApID = AppContext.GetString("ApID");//接入点
@@ -323,7 +323,7 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
         string content = AppContext.GetString("Content"); //消息内容 like
         string opStat = AppContext.GetString("OpStat");//运营商状态码 like
         string opName = AppContext.GetString("OPName");//通道 =
-        string DestnationID = AppContext.GetString("DestnationID");//目的地 =
+        string destinationID = AppContext.GetString("DestnationID");//目的地 =
         string SpID = AppContext.GetString("SpID");//账号 =
         string ClientID = AppContext.GetString("ClientID");//客户 =
         string BeginTime = AppContext.GetString("BeginTime");//开始时间
@@ -341,13 +341,13 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
         using (GwSmDao gwSmDao = new GwSmDao())
         {
             int totalCount = 0;
-            var countlist = gwSmDao.LoadInfoListcount(apMID, opName, ClientID, SpID, DestnationID, QueryDate, BeginTime, EndTime, content, opStat, rStatus, out totalCount);
+            var countlist = gwSmDao.LoadInfoListcount(apMID, opName, ClientID, SpID, destinationID, QueryDate, BeginTime, EndTime, content, opStat, rStatus, out totalCount);
             if (countlist.Count > 1000000)
             {
                 this.Response.Write("<script type='text/javascript'>alert('导出数据不能大于100万条！');location.href='GwSm.aspx';</script>");
                 this.Response.End();
             }
-            var dt = gwSmDao.LoadSpDataTable(apMID, opName, ClientID, SpID, DestnationID, QueryDate, BeginTime, EndTime, content, rStatus, opStat);
+            var dt = gwSmDao.LoadSpDataTable(apMID, opName, ClientID, SpID, destinationID, QueryDate, BeginTime, EndTime, content, rStatus, opStat);
             var exTool = new Common.WebTool();
             //列名
             var filedic = new Dictionary<string, string>();
@@ -383,7 +383,7 @@ public class ExportDocument : PageBase<SysUser>, System.Web.SessionState.IRequir
     /// <summary>
     /// 产品管理文档导出
     /// </summary>
-    private void ExGwProduct()
+    private void ExportGwProduct()
     {
         string name = AppContext.GetString("name");
         string classes = AppContext.GetString("classes");

@@ -28,45 +28,45 @@ public partial class _GwAp : PageBase<SysUser>
         using (GwApDao dao = new GwApDao())
         {
             var list = dao.LoadInfoList();
-            string sb = "";
+            string html = "";
             if (list != null && list.Count > 0)
             {
                 foreach (GwAp item in list)
                 {
-                    sb += "<tr >";
-                    sb += "<td>" + item.ApID + "</td><td>" + item.ApName + "</td><td>" + item.ApPort + "</td>";
+                    html += "<tr >";
+                    html += "<td>" + item.ApID + "</td><td>" + item.ApName + "</td><td>" + item.ApPort + "</td>";
 
-                    sb += "<td>" + item.AccessCode + "</td>";
-                    sb += "<td> <div class=\"text-muted\">"+GetAlarmExpressionText(item)+"</div></td>";
+                    html += "<td>" + item.AccessCode + "</td>";
+                    html += "<td> <div class=\"text-muted\">"+GetAlarmExpressionText(item)+"</div></td>";
 
-                    sb += "<td>";
-                    sb += string.Format(" <a href=\"javascript:;\" data-id=\"{0}\" class=\"action-modal-edit btn btn-primary btn-xs\"><i class=\"fa fa-edit\"></i> 编辑</a> ", item.ApID);
-                    sb += "</td>";
-                    sb += "</tr>";
+                    html += "<td>";
+                    html += string.Format(" <a href=\"javascript:;\" data-id=\"{0}\" class=\"action-modal-edit btn btn-primary btn-xs\"><i class=\"fa fa-edit\"></i> 编辑</a> ", item.ApID);
+                    html += "</td>";
+                    html += "</tr>";
                 }
             }
             else
             {
-                sb += "<tr><td colspan=\"8\" style=\"padding-left:5px;\">暂无信息</td></tr>";
+                html += "<tr><td colspan=\"8\" style=\"padding-left:5px;\">暂无信息</td></tr>";
             }
 
-            return sb;
+            return html;
         }
     }
 
     /// <summary>
     /// APID有创警配置
     /// </summary>
-    private string GetAlarmExpressionText(GwAp i)
+    private string GetAlarmExpressionText(GwAp ap)
     {
         var str = "未启用告警";
 
-        if (string.IsNullOrEmpty(i.AlarmData))
+        if (string.IsNullOrEmpty(ap.AlarmData))
         {
             return str;
         }
 
-        var config = JsonConvert.DeserializeObject<JToken>(i.AlarmData);
+        var config = JsonConvert.DeserializeObject<JToken>(ap.AlarmData);
         if (config != null) {
 
             if (config.Value<int>("apInThreshold") > 0 || config.Value<int>("apPendingThreshold") > 0)

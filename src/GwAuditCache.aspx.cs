@@ -90,17 +90,17 @@ public partial class GwAuditCache : PageBase<SysUser>, IRequiresSessionState
         CheckRight("102");
     }
 
-    private bool IsInSpIDs(List<string> spIDList, string p)
+    private bool IsInSpIDs(List<string> spIDList, string spID)
     {
-        return spIDList.Contains(p);
+        return spIDList.Contains(spID);
     }
 
     protected string RenderOpOptions()
     {
         StringBuilder sb = new StringBuilder();
-        using (GwOpDao GwOpDao = new GwOpDao())
+        using (GwOpDao dao = new GwOpDao())
         {
-            foreach (GwOp op in GwOpDao.LoadInfoList())
+            foreach (GwOp op in dao.LoadInfoList())
             {
                 sb.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", op.OpID, HttpUtility.HtmlEncode(op.OpName));
             }
@@ -109,7 +109,7 @@ public partial class GwAuditCache : PageBase<SysUser>, IRequiresSessionState
         return sb.ToString();
     }
 
-    private static GwStrategy GetStrategy(Model.GwAuditCache Item)
+    private static GwStrategy GetStrategy(Model.GwAuditCache item)
     {
         return new GwStrategy();
     }
@@ -131,10 +131,10 @@ public partial class GwAuditCache : PageBase<SysUser>, IRequiresSessionState
 
     public string getStrategyId(string strategyId)
     {
-        GwStrategyDao mxjDao = new GwStrategyDao();
+        GwStrategyDao dao = new GwStrategyDao();
         String strMsg = "";
         int recordCount = 0;
-        List<GwStrategy> list = mxjDao.LoadInfoList("", "", out recordCount, 9999, 1);
+        List<GwStrategy> list = dao.LoadInfoList("", "", out recordCount, 9999, 1);
 
         if (recordCount == 0)
         {
@@ -142,15 +142,15 @@ public partial class GwAuditCache : PageBase<SysUser>, IRequiresSessionState
         }
 
         strMsg += "<option value=\"\">全部策略</option>";
-        foreach (GwStrategy mxj in list)
+        foreach (GwStrategy strategy in list)
         {
-            if (strategyId != null && strategyId == mxj.StrategyId.ToString())
+            if (strategyId != null && strategyId == strategy.StrategyId.ToString())
             {
-                strMsg += "<option value=\"" + mxj.StrategyId + "\" selected>" + HttpUtility.HtmlEncode(mxj.StrategyName) + "</option>";
+                strMsg += "<option value=\"" + strategy.StrategyId + "\" selected>" + HttpUtility.HtmlEncode(strategy.StrategyName) + "</option>";
             }
             else
             {
-                strMsg += "<option value=\"" + mxj.StrategyId + "\">" + HttpUtility.HtmlEncode(mxj.StrategyName) + "</option>";
+                strMsg += "<option value=\"" + strategy.StrategyId + "\">" + HttpUtility.HtmlEncode(strategy.StrategyName) + "</option>";
             }
         }
         return strMsg;

@@ -33,9 +33,9 @@ public class _GwBlackPool : PageBase<SysUser>, System.Web.SessionState.IRequires
         else
         {
             html.Append("<option value=\"\">请选择黑名单池</option>");
-            foreach (var gw in GwPoolList)
+            foreach (var pool in GwPoolList)
             {
-                html.AppendFormat("<option value=\"{0}\">{1}</option>", HttpUtility.HtmlEncode(gw.PoolID), HttpUtility.HtmlEncode(gw.PoolName));
+                html.AppendFormat("<option value=\"{0}\">{1}</option>", HttpUtility.HtmlEncode(pool.PoolID), HttpUtility.HtmlEncode(pool.PoolName));
             }
         }
 

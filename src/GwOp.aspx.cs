@@ -23,10 +23,10 @@ public partial class _GwOp : PageBase<Model.SysUser>, System.Web.SessionState.IR
             str.Append("<option value=\"\">暂无黑名单池</option>");
         } else {
             str.Append("<option value=\"\">不设置</option>");
-            foreach (var op in GwPoolList) {
-                if (AppContext.ContainsTargetID("202", op.PoolID.ToString())) {
-                    str.AppendFormat("<option value=\"{0}\" {2}>{1}</option>", HttpUtility.HtmlAttributeEncode(op.PoolID.ToString()), HttpUtility.HtmlEncode(op.PoolName),
-                        op.PoolID.ToString() == SelectedGwPoolID ? "selected" : "");
+            foreach (var pool in GwPoolList) {
+                if (AppContext.ContainsTargetID("202", pool.PoolID.ToString())) {
+                    str.AppendFormat("<option value=\"{0}\" {2}>{1}</option>", HttpUtility.HtmlAttributeEncode(pool.PoolID.ToString()), HttpUtility.HtmlEncode(pool.PoolName),
+                        pool.PoolID.ToString() == SelectedGwPoolID ? "selected" : "");
                 }
             }
         }

@@ -30,11 +30,11 @@ public class GwOpStop : PageBase<Model.SysUser>
         else
         {
             str.Append("<option value=\"\">不设置</option>");
-            foreach (Model.GwBlackPool o in GwPoolList)
+            foreach (Model.GwBlackPool pool in GwPoolList)
             {
-                if (AppContext.ContainsTargetID("202", o.PoolID.ToString()))
+                if (AppContext.ContainsTargetID("202", pool.PoolID.ToString()))
                 {
-                    str.AppendFormat("<option value=\"{0}\" {2}>{1}</option>", o.PoolID, o.PoolName, o.PoolID.ToString() == SelectedGwPoolID ? "selected" : "");
+                    str.AppendFormat("<option value=\"{0}\" {2}>{1}</option>", pool.PoolID, pool.PoolName, pool.PoolID.ToString() == SelectedGwPoolID ? "selected" : "");
                 }
             }
 

@@ -11,7 +11,7 @@ using Dao;
 public partial class _GwProduct : PageBase<SysUser>
 {
     protected List<GwOp> OpList;
-    protected List<GwProduct> getGwProductClassList;
+    protected List<GwProduct> GwProductClassList;
     protected List<GwOpGroup> GroupList;
     protected List<GwAp> ApList;
     protected List<SysXh> SysXhList;
@@ -20,21 +20,21 @@ public partial class _GwProduct : PageBase<SysUser>
     protected void Page_Load(object sender, EventArgs e)
     {
         this.CheckRight("302", FailedOperation.Redirect);
-        using (var gwap = new GwApDao())
+        using (var dao = new GwApDao())
         {
-            ApList = gwap.LoadInfoList();
+            ApList = dao.LoadInfoList();
         }
-        using (var gwp = new GwProductDao())
+        using (var dao = new GwProductDao())
         {
-            getGwProductClassList = gwp.getGwProductClassList();
+            GwProductClassList = dao.getGwProductClassList();
         }
-        using (GwOpGroupDao op = new GwOpGroupDao())
+        using (GwOpGroupDao dao = new GwOpGroupDao())
         {
-            GroupList = op.GetGroupList();
+            GroupList = dao.GetGroupList();
         }
-        using (var dal = new GwDiverterDao())
+        using (var dao = new GwDiverterDao())
         {
-            this.DiverterList = dal.LoadList();
+            this.DiverterList = dao.LoadList();
         }
         using (var sysXhDao = new Dao.SysXhDao())
         {
@@ -45,12 +45,12 @@ public partial class _GwProduct : PageBase<SysUser>
     public string GetGwProductClassOptionsAll()
     {
         var sb = new System.Text.StringBuilder();
-        if (getGwProductClassList.Count == 0)
+        if (GwProductClassList.Count == 0)
         {
             return "<option value=''>无产品分类信息</option>";
         }
         sb.AppendFormat("<option value=\"{0}\" >{1}</option>", 0, "--请选择产品分类--");
-        foreach (var item in getGwProductClassList)
+        foreach (var item in GwProductClassList)
         {
             sb.AppendFormat("<option value=\"{0}\" >{0}-{1}</option>", item.id, item.name);
         }

@@ -46,15 +46,15 @@ public class _GwSp : PageBase<Model.SysUser>
             return "<option value=''>无通道组信息</option>";
         }
         str.AppendFormat("<option value=\"{0}\" >{1}</option>", 0, "设置为空");
-        foreach (Model.GwOpGroup o in GroupList)
+        foreach (Model.GwOpGroup group in GroupList)
         {
-            if (groupID == o.GroupID)
+            if (groupID == group.GroupID)
             {
-                str.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", o.GroupID, System.Web.HttpUtility.HtmlEncode(o.GroupName));
+                str.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", group.GroupID, System.Web.HttpUtility.HtmlEncode(group.GroupName));
             }
             else
             {
-                str.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", o.GroupID, System.Web.HttpUtility.HtmlEncode(o.GroupName));
+                str.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", group.GroupID, System.Web.HttpUtility.HtmlEncode(group.GroupName));
             }
         }
         return str.ToString();
@@ -69,15 +69,15 @@ public class _GwSp : PageBase<Model.SysUser>
             return "<option value=''>无通道信息</option>";
         }
         str.AppendFormat("<option value=\"{0}\" >{1}</option>", 0, "设置为空");
-        foreach (Model.GwOp o in OpList)
+        foreach (Model.GwOp op in OpList)
         {
-            if (opId == o.OpID)
+            if (opId == op.OpID)
             {
-                str.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", o.OpID, System.Web.HttpUtility.HtmlEncode(o.OpName));
+                str.AppendFormat("<option value=\"{0}\" selected>{0}-{1}</option>", op.OpID, System.Web.HttpUtility.HtmlEncode(op.OpName));
             }
             else
             {
-                str.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", o.OpID, System.Web.HttpUtility.HtmlEncode(o.OpName));
+                str.AppendFormat("<option value=\"{0}\">{0}-{1}</option>", op.OpID, System.Web.HttpUtility.HtmlEncode(op.OpName));
             }
         }
         return str.ToString();

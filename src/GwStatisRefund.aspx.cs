@@ -45,11 +45,11 @@ public class _GwStatisRefund : PageBase<Model.SysUser>
             else
             {
                 str.Append("<option value=\"\">所有帐号</option>");
-                foreach (Model.GwSp o in spList)
+                foreach (Model.GwSp sp in spList)
                 {
                     if (AppContext.HasRight("502"))
                     {
-                        str.AppendFormat("<option value=\"{0}\" {3}>{1}-{2}</option>", o.SpID, o.ClientID, o.SpID, o.SpID == SelectedSpID ? "selected" : "");
+                        str.AppendFormat("<option value=\"{0}\" {3}>{1}-{2}</option>", sp.SpID, sp.ClientID, sp.SpID, sp.SpID == SelectedSpID ? "selected" : "");
                     }
                 }
             }

@@ -29,28 +29,28 @@ public partial class _GwStrategy : PageBase<SysUser>, IRequiresSessionState
         StrategyId = Request["StrategyId"];
         StrategyName = Request["StrategyName"];
 
-        GwStrategyDao GwStrategyDao = new GwStrategyDao();
+        GwStrategyDao dao = new GwStrategyDao();
 
         int pageIndex = DataConverter.StrToPageInt(Request["page"], 1);
         int pageSize = 20;
         int recordCount;
-        List<GwStrategy> list = GwStrategyDao.LoadInfoList(StrategyId, StrategyName, out recordCount, pageSize, pageIndex);
+        List<GwStrategy> list = dao.LoadInfoList(StrategyId, StrategyName, out recordCount, pageSize, pageIndex);
 
         string strMsg = "";
         if (list != null && list.Count > 0)
         {
             int ix = 0;
-            foreach (GwStrategy obj in list)
+            foreach (GwStrategy strategy in list)
             {
                 ix += 1;
                 strMsg += "<tr class=\"row-" + (ix % 2) + "\" >";
-                strMsg += "<td><input type=\"checkbox\" name=\"checkbox\" value=\"" + obj.StrategyId + "\" /></td>";
-                strMsg += "<td>" + System.Web.HttpUtility.HtmlEncode(obj.StrategyName) + "</td>";
+                strMsg += "<td><input type=\"checkbox\" name=\"checkbox\" value=\"" + strategy.StrategyId + "\" /></td>";
+                strMsg += "<td>" + System.Web.HttpUtility.HtmlEncode(strategy.StrategyName) + "</td>";
                 strMsg += "<td nowrap=\"true\">";
-                strMsg += "<a class=\"operator\" href=\"javascript:disEdit('" + obj.StrategyId + "');\">";
+                strMsg += "<a class=\"operator\" href=\"javascript:disEdit('" + strategy.StrategyId + "');\">";
                 strMsg += "\t<img src=\"images/op_01.gif\" alt=\"编辑\" title=\"编辑\" />";
                 strMsg += "</a>";
-                strMsg += "<a class=\"operator\" href=\"javascript:disDel('" + obj.StrategyId + "');\">";
+                strMsg += "<a class=\"operator\" href=\"javascript:disDel('" + strategy.StrategyId + "');\">";
                 strMsg += "\t<img src=\"images/op_03.gif\" alt=\"删除\" title=\"删除\" />";
                 strMsg += "</a>";
                 strMsg += "</td>";

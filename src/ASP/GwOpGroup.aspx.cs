@@ -13,9 +13,9 @@ public class GwOpGroupPage : PageBase<SysUser>, IRequiresSessionState
     private List<Model.GwOp> OpList;
     protected void Page_Load(object sender, EventArgs e)
     {
-        using (Dao.GwOpDao Dao = new Dao.GwOpDao())
+        using (Dao.GwOpDao dao = new Dao.GwOpDao())
         {
-            this.OpList = Dao.LoadInfoList();
+            this.OpList = dao.LoadInfoList();
         }
     }
 
@@ -51,10 +51,10 @@ public class GwOpGroupPage : PageBase<SysUser>, IRequiresSessionState
     public string RenderGroupList()
     {
         var sb = new StringBuilder();
-        var OpGroupList = this._Dao.GetGroupList();
-        if (OpGroupList.Count > 0)
+        var groupList = this._groupDao.GetGroupList();
+        if (groupList.Count > 0)
         {
-            foreach (var item in OpGroupList)
+            foreach (var item in groupList)
             {
                 sb.AppendLine("<tr>");
                 sb.AppendFormat("<td>{0}</td>", HttpUtility.HtmlEncode(item.GroupName));
@@ -96,7 +96,7 @@ public class GwOpGroupPage : PageBase<SysUser>, IRequiresSessionState
         get { return this.Context.ApplicationInstance; }
     }
 
-    private Dao.GwOpGroupDao _Dao = new Dao.GwOpGroupDao();
+    private Dao.GwOpGroupDao _groupDao = new Dao.GwOpGroupDao();
 
 }
 
