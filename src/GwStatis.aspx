@@ -11,10 +11,10 @@
             <option value='YYYY"年"MM"月"' <%= StatisType == "YYYY\"年\"MM\"月\"" ? "selected" : "" %>>月报表</option>
             <option value='YYYY"年第"WW"周"' <%= StatisType == "YYYY\"年第\"WW\"周\"" ? "selected" : "" %>>周报表</option>
         </select>
-        <label><input type="checkbox" name="StatisOption" value="1" <%= ((int)SelectedOptions & 1) == 1 ? "checked" : "" %> />接入点</label>
-        <label><input type="checkbox" name="StatisOption" value="2" <%= ((int)SelectedOptions & 2) == 2 ? "checked" : "" %> />通道</label>
-        <label><input type="checkbox" name="StatisOption" value="4" <%= ((int)SelectedOptions & 4) == 4 ? "checked" : "" %> />账号</label>
-        <label><input type="checkbox" name="StatisOption" value="8" <%= ((int)SelectedOptions & 8) == 8 ? "checked" : "" %> />客户</label>
+        <label><input type="checkbox" name="StatisOption" value="1" <%= (SelectedOptions & Dao.StatisOption.AP) == Dao.StatisOption.AP ? "checked" : "" %> />接入点</label>
+        <label><input type="checkbox" name="StatisOption" value="2" <%= (SelectedOptions & Dao.StatisOption.OP) == Dao.StatisOption.OP ? "checked" : "" %> />通道</label>
+        <label><input type="checkbox" name="StatisOption" value="4" <%= (SelectedOptions & Dao.StatisOption.SP) == Dao.StatisOption.SP ? "checked" : "" %> />账号</label>
+        <label><input type="checkbox" name="StatisOption" value="8" <%= (SelectedOptions & Dao.StatisOption.CLIENT) == Dao.StatisOption.CLIENT ? "checked" : "" %> />客户</label>
         <input type="text" name="begintime" class="form-control" value="<%= BeginTime.ToString("yyyy-MM-dd") %>" />
         到 <input type="text" name="endtime" class="form-control" value="<%= EndTime.ToString("yyyy-MM-dd") %>" />
         <input type="submit" value="查询" class="btn btn-primary" />

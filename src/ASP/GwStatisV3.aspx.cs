@@ -361,7 +361,7 @@ namespace ASP {
             // Each grouping checkbox is marked when its bit is set in SelectedOptions. With a
             // value of 9 (1 + 8), the access point and client boxes are checked and the channel
             // and account boxes are not.
-            __w.Write((((int)SelectedOptions & 1) == 1) ? "checked" : "");
+            __w.Write(((SelectedOptions & Dao.StatisOption.AP) == Dao.StatisOption.AP) ? "checked" : "");
             
             #line default
             #line hidden
@@ -382,7 +382,7 @@ namespace ASP {
             __PageInspector_BeginRenderTracing(new object[] { __w, "/web/GwStatisV3.aspx", 5674, 90, false });
             
             #line 75 "..\..\GwStatisV3.aspx"
-            __w.Write((((int)SelectedOptions & 2) == 2) ? "checked" : "");
+            __w.Write(((SelectedOptions & Dao.StatisOption.OP) == Dao.StatisOption.OP) ? "checked" : "");
             
             #line default
             #line hidden
@@ -403,7 +403,7 @@ namespace ASP {
             #line 78 "..\..\GwStatisV3.aspx"
             // Value 8 belongs to the client box and 4 to the account box, so these tests follow
             // the order of the markup rather than ascending bit order.
-            __w.Write((((int)SelectedOptions & 8) == 8) ? "checked" : "");
+            __w.Write(((SelectedOptions & Dao.StatisOption.CLIENT) == Dao.StatisOption.CLIENT) ? "checked" : "");
             
             #line default
             #line hidden
@@ -422,7 +422,7 @@ namespace ASP {
             __PageInspector_BeginRenderTracing(new object[] { __w, "/web/GwStatisV3.aspx", 6232, 90, false });
             
             #line 80 "..\..\GwStatisV3.aspx"
-            __w.Write((((int)SelectedOptions & 4) == 4) ? "checked" : "");
+            __w.Write(((SelectedOptions & Dao.StatisOption.SP) == Dao.StatisOption.SP) ? "checked" : "");
             
             #line default
             #line hidden
