@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Model;
 
 namespace Dao
@@ -32,8 +33,7 @@ namespace Dao
 
         public GwBlackPool GetPool(int poolID)
         {
-            List<GwBlackPool> list = QueryList("select * from gw_black_pool where pool_id = @poolID", Map, "poolID", poolID);
-            return list.Count == 0 ? null : list[0];
+            return QueryList("select * from gw_black_pool where pool_id = @poolID", Map, "poolID", poolID).FirstOrDefault();
         }
 
         /// <summary>poolID 为 0 时新建，否则改名</summary>

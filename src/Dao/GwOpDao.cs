@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Model;
 
 namespace Dao
@@ -61,8 +62,7 @@ namespace Dao
 
         public GwOp GetOp(int opID)
         {
-            List<GwOp> list = QueryList("select * from gw_op where op_id = @opID", Map, "opID", opID);
-            return list.Count == 0 ? null : list[0];
+            return QueryList("select * from gw_op where op_id = @opID", Map, "opID", opID).FirstOrDefault();
         }
 
         /// <summary>新增（isNew）或修改通道的配置</summary>

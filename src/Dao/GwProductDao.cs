@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Model;
 
 namespace Dao
@@ -20,8 +21,7 @@ namespace Dao
 
         public GwProduct GetProduct(int id)
         {
-            List<GwProduct> list = QueryList(Select + " where id = @id", Map, "id", id);
-            return list.Count == 0 ? null : list[0];
+            return QueryList(Select + " where id = @id", Map, "id", id).FirstOrDefault();
         }
 
         /// <summary>产品分类</summary>

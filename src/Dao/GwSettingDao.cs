@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Linq;
 using Model;
 
 namespace Dao
@@ -7,7 +7,7 @@ namespace Dao
     {
         public GwSetting GetCurrentSetting()
         {
-            List<GwSetting> list = QueryList("select * from gw_setting limit 1", r => new GwSetting
+            return QueryList("select * from gw_setting limit 1", r => new GwSetting
             {
                 GwName = r.GetString("gw_name"),
                 CopyRights = r.GetString("copy_rights"),
@@ -24,8 +24,7 @@ namespace Dao
                 SmtpUsername = r.GetString("smtp_username"),
                 SmtpPassword = r.GetString("smtp_password"),
                 SmtpSSL = r.GetString("smtp_ssl") == "True"
-            });
-            return list.Count == 0 ? null : list[0];
+            }).FirstOrDefault();
         }
     }
 }

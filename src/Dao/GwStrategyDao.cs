@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Model;
 
 namespace Dao
@@ -28,8 +29,7 @@ namespace Dao
 
         public GwStrategy getObjById(string strategyId)
         {
-            List<GwStrategy> list = QueryList("select * from gw_strategy where strategy_id::text = @strategyId", Map, "strategyId", strategyId ?? "");
-            return list.Count == 0 ? null : list[0];
+            return QueryList("select * from gw_strategy where strategy_id::text = @strategyId", Map, "strategyId", strategyId ?? "").FirstOrDefault();
         }
 
         public bool delById(string strategyId)

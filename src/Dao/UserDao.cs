@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Model;
 
 namespace Dao
@@ -25,14 +26,12 @@ namespace Dao
         /// <summary>按账号查找，没有时为 null</summary>
         public SysUser FindSysUserByUsername(string username)
         {
-            List<SysUser> list = QueryList(SelectUser + "where account = @account", MapUser, "account", username ?? "");
-            return list.Count == 0 ? null : list[0];
+            return QueryList(SelectUser + "where account = @account", MapUser, "account", username ?? "").FirstOrDefault();
         }
 
         public SysUser GetUser(int userID)
         {
-            List<SysUser> list = QueryList(SelectUser + "where user_id = @userID", MapUser, "userID", userID);
-            return list.Count == 0 ? null : list[0];
+            return QueryList(SelectUser + "where user_id = @userID", MapUser, "userID", userID).FirstOrDefault();
         }
 
         public List<SysUser> LoadUserList(out int recordCount, int pageSize, int pageIndex)
