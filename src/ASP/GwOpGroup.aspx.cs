@@ -39,10 +39,7 @@ public class GwOpGroupPage : PageBase<SysUser>, IRequiresSessionState
     /// </summary>
     public string RenderOpListJson()
     {
-        using (var dao = new Dao.GwOpDao())
-        {
-            return Newtonsoft.Json.JsonConvert.SerializeObject(dao.LoadInfoList(), new Newtonsoft.Json.JsonSerializerSettings { StringEscapeHandling = Newtonsoft.Json.StringEscapeHandling.EscapeHtml });
-        }
+        return Newtonsoft.Json.JsonConvert.SerializeObject(this.OpList, new Newtonsoft.Json.JsonSerializerSettings { StringEscapeHandling = Newtonsoft.Json.StringEscapeHandling.EscapeHtml });
     }
 
     /// <summary>

@@ -31,7 +31,7 @@ public class GwOpHandler : HandlerBase
                     break;
                 case "add":
                 case "update":
-                    Save(dao, action == "add");
+                    Save(dao, opID, action == "add");
                     break;
                 case "status":
                     AppContext.WriteJson(dao.UpdateStatus(AppContext.GetInt("id"), AppContext.GetInt("status")), "状态已修改");
@@ -85,9 +85,8 @@ public class GwOpHandler : HandlerBase
     }
 
     /// <summary>#opForm 的新增或修改；单价以元填写，按千分之一元保存</summary>
-    private void Save(GwOpDao dao, bool isNew)
+    private void Save(GwOpDao dao, int opID, bool isNew)
     {
-        int opID = AppContext.GetInt("opid");
         if (isNew && dao.GetOp(opID) != null)
         {
             AppContext.WriteJson(false, "该通道编号已经存在");
